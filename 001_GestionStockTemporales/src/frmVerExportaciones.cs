@@ -12,8 +12,8 @@ namespace GestionStockTemporales
 {
     public partial class frmVerExportaciones : Form
     {
-        private List<Stock> _listStock = new List<Stock>();
-        private List<Stock> _listStockVencidas = new List<Stock>();
+        private List<GestionStockTemporalesDA.Entidades.Stock> _listStock = new List<GestionStockTemporalesDA.Entidades.Stock>();
+        private List<GestionStockTemporalesDA.Entidades.Stock> _listStockVencidas = new List<GestionStockTemporalesDA.Entidades.Stock>();
 
         private String defaultTag = null;
         public frmVerExportaciones()

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using iTextSharp.text;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
 using iTextSharp.text.pdf;
 using System.Windows.Forms;
-using Galteto.Data;
 using System.Configuration;
-using Galteto.Util;
 
 namespace GestionStockTemporalesDA
 {
@@ -67,8 +64,9 @@ namespace GestionStockTemporalesDA
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.FileName = ruta + "/AnexosUnidos_" + Importador + ".pdf";
 
-                // The local folder is not created first, so the write throws if it does not
-                // already exist. FileMode.Create overwrites an earlier merge made on the same day.
+                // The local folder is created when it is missing. FileMode.Create overwrites an
+                // earlier merge made on the same day.
+                Directory.CreateDirectory(ruta);
                 FileStream fs = new FileStream(dialog.FileName, FileMode.Create);
                 using (fs)
                 {
@@ -81,7 +79,7 @@ namespace GestionStockTemporalesDA
                     //Se pone en la carpeta del server
                     string rutaServer = ConfigurationManager.AppSettings["RutaServer"].ToString().Trim() + "\\anexos_" + hoy.ToShortDateString().Replace("/", "_") + "\\" + Importador;
 
-                    // The server folder is created when it is missing, unlike the local folder.
+                    // The server folder is created when it is missing, like the local folder.
                     if (!Directory.Exists(rutaServer))
                         Directory.CreateDirectory(rutaServer);
 

@@ -1,7 +1,4 @@
 using DevExpress.XtraGrid.Columns;
-using GestionStockTemporales.Auxiliares;
-using GestionStockTemporales.Auxiliares.Ayudantes;
-using GestionStockTemporales.Configuracion;
 using GestionStockTemporalesDA;
 using GestionStockTemporalesDA.Entidades;
 using System;
@@ -10,7 +7,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using GestionStockTemporales.Properties;
 
 namespace GestionStockTemporales.Operacion
 {

@@ -1,7 +1,6 @@
 using GestionStockTemporales.Stock.Vencimientos;
 using GestionStockTemporalesDA;
 using GestionStockTemporalesDA.Entidades;
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

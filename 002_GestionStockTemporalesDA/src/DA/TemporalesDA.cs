@@ -9,7 +9,7 @@ namespace GestionStockTemporalesDA.DA {
     public class TemporalesDA {
         #region "constructor"
         public TemporalesDA() {
-            _connection = GestionStockTemporalesDA.DA.DataAccessConfig.Connection;
+            _connection = GestionStockTemporalesDA.DataAccessConfig.Connection;
         }
         #endregion
         string _connection = null;

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Data;
+using ExcelDataReader;
+using Excel = ExcelDataReader;
 
 namespace GestionStockTemporalesDA.Entidades
 {

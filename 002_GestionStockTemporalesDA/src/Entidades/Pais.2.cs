@@ -3,7 +3,7 @@ namespace GestionStockTemporalesDA.Entidades
     /// <summary>
     /// Country code and name pair; both start empty, never null.
     /// </summary>
-    public class Pais
+    public partial class Pais
     {
         private string idPais = "";
 

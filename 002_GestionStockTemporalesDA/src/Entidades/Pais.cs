@@ -3,7 +3,7 @@ namespace GestionStockTemporalesDA.Entidades
     /// <summary>
     /// Country, keyed by a text id.
     /// </summary>
-    public class Pais
+    public partial class Pais
     {
         string id = "";
         string descripcion = "";

@@ -1,0 +1,103 @@
+// Stand-in for the DevExpress WinForms controls, built on Windows Forms: appearances, text options,
+// the image collection used by the ribbons, and the summary kinds of the grid footer.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    /// <summary>Which of an appearance's values are meant to be used (kept as given).</summary>
+    public class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
+    /// <summary>
+    /// Colours and font of one element. A colour left empty and a null font mean "not set"; the grid
+    /// applies only what is set.
+    /// </summary>
+    public class AppearanceObject
+    {
+        private readonly AppearanceOptions options = new AppearanceOptions();
+        private readonly TextOptions textOptions = new TextOptions();
+
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BorderColor { get; set; }
+        public Font Font { get; set; }
+        public AppearanceOptions Options { get { return options; } }
+        public TextOptions TextOptions { get { return textOptions; } }
+    }
+
+    /// <summary>The serialized images of an ImageCollection; a form's resources may hold none.</summary>
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+        public ImageCollectionStreamer() { }
+    }
+
+    /// <summary>The images of an ImageCollection, with names given by index.</summary>
+    public class ImageCollectionImages
+    {
+        private readonly List<Image> images = new List<Image>();
+        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+
+        public int Count { get { return images.Count; } }
+
+        /// <summary>The image at index, or null when the collection has none there.</summary>
+        public Image this[int index]
+        {
+            get { return index >= 0 && index < images.Count ? images[index] : null; }
+        }
+
+        public void Add(Image image) { images.Add(image); }
+
+        /// <summary>Names the image at index; works also when the collection holds no image there.</summary>
+        public void SetKeyName(int index, string name) { keys[index] = name; }
+
+        public string GetKeyName(int index)
+        {
+            string name;
+            return keys.TryGetValue(index, out name) ? name : null;
+        }
+    }
+
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        private readonly ImageCollectionImages images = new ImageCollectionImages();
+
+        public ImageCollection() { ImageSize = new Size(16, 16); }
+
+        public ImageCollection(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
+        public Size ImageSize { get; set; }
+        public ImageCollectionImages Images { get { return images; } }
+
+        /// <summary>Accepts null (no images stored in the resources).</summary>
+        public ImageCollectionStreamer ImageStream { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
