@@ -208,7 +208,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         private Control MakeGroup(RibbonPageGroup group, int height)
         {
-            Panel panel = new GroupPanel();
+            GroupPanel panel = new GroupPanel();
             panel.Margin = new Padding(2, 0, 2, 0);
             panel.Height = height;
 
@@ -254,7 +254,9 @@ namespace DevExpress.XtraBars.Ribbon
             caption.ForeColor = Color.DimGray;
             panel.Controls.Add(caption);
 
-            panel.Width = Math.Max(width, TextWidth(group.Text, caption.Font)) + 8;
+            int captionWidth = TextWidth(group.Text, caption.Font);
+            panel.ScaleWithForm = captionWidth > width;
+            panel.Width = Math.Max(width, captionWidth) + 8;
             return panel;
         }
 
@@ -268,10 +270,15 @@ namespace DevExpress.XtraBars.Ribbon
             return (trimmed.Length > 0 ? TextRenderer.MeasureText(trimmed, font).Width : 0) + spaces * Math.Max(space, 1);
         }
 
-        // A group keeps the width measured for its buttons when the form scales its controls.
+        // A group keeps the width measured for its buttons when the form scales its controls; one
+        // as wide as its caption scales as the form's own controls do.
         private sealed class GroupPanel : Panel
         {
-            protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
+            internal bool ScaleWithForm;
+            protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+            {
+                base.ScaleControl(new SizeF(ScaleWithForm ? factor.Width : 1f, factor.Height), specified);
+            }
         }
 
         private Image ImageOf(BarItem item)

@@ -616,10 +616,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl gc = GridControl;
             if (gc == null || gc.IsDisposed || !gc.IsHandleCreated || Initializing) return;
             DataGridView g = gc.Grid;
+            // A value still being edited is kept before the rows are laid out again.
+            if (g.IsCurrentCellInEditMode)
+            {
+                try { g.EndEdit(); } catch (Exception ex) { Debug.WriteLine(ex.Message); }
+            }
             syncing = true;
             try
             {
-                if (g.IsCurrentCellInEditMode) g.CancelEdit();
                 gc.FindPanel.Visible = OptionsFind.AlwaysVisible || findPanelShown || findText.Length > 0;
                 if (gc.FindBox.Text != findText) gc.FindBox.Text = findText;
                 ApplyAppearance(gc);
