@@ -529,8 +529,9 @@ BEGIN
   ORDER BY v.NUMERO_DE_ITEM, v.NRO_SUBITEM;
 END //
 
--- The export lines that discharged from one DIT, in the layout of its lines.
-CREATE PROCEDURE SP_GET_ExportacionesQueDescagaronByImpo(IN temporal VARCHAR(30))
+-- The export lines that discharged from one DIT line, in the layout of its lines.
+CREATE PROCEDURE SP_GET_ExportacionesQueDescagaronByImpo(IN temporal VARCHAR(30), IN item VARCHAR(10),
+  IN subitem VARCHAR(10))
 BEGIN
   SELECT s.EC_EXPO AS IDN_DESPACHO,
          s.EC_ITEM AS NUMERO_DE_ITEM,
@@ -559,7 +560,7 @@ BEGIN
              GROUP BY CTIT, CODIGO_PRODUCTO, CODIGO_INSUMO) r
     ON r.CTIT = s.CTIT AND r.CODIGO_PRODUCTO = s.CODIGO_DE_PRODUCTO AND r.CODIGO_INSUMO = s.CODIGO_DE_INSUMO
   LEFT JOIN CTIT_INSUMOS i ON i.CODIGO = s.CODIGO_DE_INSUMO
-  WHERE s.IDN_DESPACHO = temporal
+  WHERE s.IDN_DESPACHO = temporal AND s.NUMERO_DE_ITEM = item AND s.NRO_SUBITEM = subitem
   ORDER BY s.EC_EXPO, s.EC_ITEM, s.EC_SUBITEM;
 END //
 

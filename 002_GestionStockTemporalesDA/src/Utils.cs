@@ -37,9 +37,13 @@ namespace GestionStockTemporalesDA
             }
         }
 
+        /// <summary>
+        /// Read from the file each time, so a value saved by guardarAppConfig is seen at once.
+        /// </summary>
         public static string ReadAppConfig(string clave)
         {
-            return ConfigurationManager.AppSettings[clave];
+            KeyValueConfigurationElement valor = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[clave];
+            return valor == null ? null : valor.Value;
         }
 
         public static void guardarAppConfig(string clave, string valor)
@@ -50,7 +54,6 @@ namespace GestionStockTemporalesDA
             else
                 config.AppSettings.Settings[clave].Value = valor;
             config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
         }
 
         /// <summary>

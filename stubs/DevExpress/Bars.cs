@@ -52,7 +52,6 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return imageOptions.ImageIndex; } set { imageOptions.ImageIndex = value; } }
         public BarItemImageOptions ImageOptions { get { return imageOptions; } }
         public RibbonItemStyles RibbonStyle { get; set; }
-        public string Hint { get; set; }
         public RibbonControl Ribbon { get; internal set; }
 
         public event ItemClickEventHandler ItemClick;
@@ -105,7 +104,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
         public bool AllowTextClipping { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
         public RibbonPage Page { get; internal set; }
 
         private void Changed() { if (Page != null) Page.Changed(); }
@@ -149,10 +147,8 @@ namespace DevExpress.XtraBars.Ribbon
         public BarButtonItem ExpandCollapseItem { get { return expandCollapseItem; } }
         public string ApplicationButtonText { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
-        public bool ShowApplicationButton { get; set; }
 
         public RibbonPage SelectedPage
         {
@@ -227,7 +223,6 @@ namespace DevExpress.XtraBars.Ribbon
                 ToolStripButton button = new ToolStripButton(item.Caption);
                 button.Name = item.Name;
                 button.Enabled = item.Enabled;
-                button.ToolTipText = item.Hint;
                 Image image = ImageOf(item);
                 if (image != null) button.Image = image;
                 button.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;

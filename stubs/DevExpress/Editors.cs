@@ -44,8 +44,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A ComboBox whose list is filled through Properties.Items. SelectedItem, SelectedIndex,
-    /// SelectedText and Text behave as the ComboBox's; EditValue is the chosen item, or the typed text.
+    /// A ComboBox whose list is filled through Properties.Items. SelectedIndex, SelectedText and Text
+    /// behave as the ComboBox's; EditValue and SelectedItem are the chosen item, or the typed text.
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
@@ -60,11 +60,14 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        /// <summary>As DevExpress's: the edit value, so text typed in the box (or set through SelectedText) is the selected item too.</summary>
+        public new object SelectedItem { get { return EditValue; } set { base.SelectedItem = value; } }
+
         public object EditValue
         {
             get
             {
-                if (SelectedItem != null) return SelectedItem;
+                if (base.SelectedItem != null) return base.SelectedItem;
                 return string.IsNullOrEmpty(Text) ? null : Text;
             }
             set
@@ -118,9 +121,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) { return owner.Items.Add(item); }
         public void AddRange(object[] items) { owner.Items.AddRange(items); }
         public void Clear() { owner.Items.Clear(); }
-        public void Remove(object item) { owner.Items.Remove(item); }
-        public bool Contains(object item) { return owner.Items.Contains(item); }
-        public int IndexOf(object item) { return owner.Items.IndexOf(item); }
     }
 }
 

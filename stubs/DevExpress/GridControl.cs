@@ -17,7 +17,6 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public string RelationName { get; set; }
-        public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
     }
 
     public class GridLevelTree
@@ -277,8 +276,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The footer text of the column's summary, "" when it has none.</summary>
         public string SummaryText { get { return View == null ? "" : View.GetSummaryText(this); } }
 
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
-
         internal void LayoutChanged(bool columns)
         {
             if (View != null) View.ColumnChanged(columns);
@@ -322,22 +319,6 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
-
-        public GridColumn AddField(string fieldName)
-        {
-            GridColumn c = new GridColumn();
-            c.FieldName = fieldName;
-            Add(c);
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Caption = caption;
-            c.Visible = true;
-            return c;
-        }
 
         public void Remove(GridColumn column)
         {

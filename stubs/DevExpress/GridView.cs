@@ -118,7 +118,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed(); } }
         public bool EnableAppearanceEvenRow { get { return evenRow; } set { evenRow = value; Changed(); } }
         public bool EnableAppearanceOddRow { get { return oddRow; } set { oddRow = value; Changed(); } }
-        public bool ShowGroupPanel { get; set; } = true;
     }
 
     public class GridView : BaseView
@@ -143,8 +142,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             OptionsBehavior.View = OptionsFind.View = OptionsPrint.View = OptionsView.View = this;
         }
 
-        public GridView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
-
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridColumnCollection Columns { get { return columns; } }
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -165,7 +162,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Number of rows shown (those that pass the find panel).</summary>
         public int RowCount { get { return rows.Count; } }
-        public int DataRowCount { get { return rows.Count; } }
         public string FindFilterText { get { return findText; } }
 
         /// <summary>The focused row's handle, GridControl.InvalidRowHandle when there are no rows.</summary>
@@ -199,7 +195,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRow() { return GetRow(focused); }
         public DataRow GetFocusedDataRow() { return GetDataRow(focused); }
-        public int[] GetSelectedRows() { return IsValidRowHandle(focused) ? new[] { focused } : new int[0]; }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -212,9 +207,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         }
-
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focused, column); }
 
         /// <summary>The cell's text as shown: "" for null, dates as short dates, the rest as text.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return DisplayText(GetRowCellValue(rowHandle, column)); }
@@ -272,8 +264,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             ScheduleSync();
         }
 
-        public void ClearFindFilter() { ApplyFindFilter(""); }
-
         /// <summary>There are no column filters in this grid; the rows are those of the find panel.</summary>
         public void ClearColumnsFilter()
         {
@@ -282,7 +272,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void ShowFindPanel() { findPanelShown = true; ScheduleSync(); }
-        public void HideFindPanel() { findPanelShown = false; ScheduleSync(); }
 
         /// <summary>Writes a value being edited in the active cell into the bound object.</summary>
         public void PostEditor()
@@ -345,37 +334,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             XlsxWriter.Write(filePath, headers, data, "Sheet1");
         }
 
-        public string GetSummaryText(GridColumn column)
+        /// <summary>The footer text of a column: its row count shown through DisplayFormat, "" without a summary.</summary>
+        internal string GetSummaryText(GridColumn column)
         {
             GridColumnSummaryItem item = column.SummaryItem;
-            object value;
-            switch (item.SummaryType)
-            {
-                case SummaryItemType.Count: value = rows.Count; break;
-                case SummaryItemType.Sum: case SummaryItemType.Min: case SummaryItemType.Max: case SummaryItemType.Average:
-                    value = Aggregate(column, item.SummaryType); break;
-                default: return "";
-            }
-            return string.Format(CultureInfo.CurrentCulture, string.IsNullOrEmpty(item.DisplayFormat) ? "{0}" : item.DisplayFormat, value);
-        }
-
-        private object Aggregate(GridColumn column, SummaryItemType type)
-        {
-            decimal total = 0, min = decimal.MaxValue, max = decimal.MinValue;
-            int n = 0;
-            for (int h = 0; h < rows.Count; h++)
-            {
-                object v = GetRowCellValue(h, column);
-                if (v == null || v is DBNull || v is string || v is bool || v is DateTime) continue;
-                decimal d;
-                try { d = Convert.ToDecimal(v, CultureInfo.InvariantCulture); } catch (Exception) { continue; }
-                total += d; min = Math.Min(min, d); max = Math.Max(max, d); n++;
-            }
-            if (type == SummaryItemType.Sum) return total;
-            if (n == 0) return "";
-            if (type == SummaryItemType.Min) return min;
-            if (type == SummaryItemType.Max) return max;
-            return total / n;
+            if (item.SummaryType != SummaryItemType.Count) return "";
+            return string.Format(CultureInfo.CurrentCulture, string.IsNullOrEmpty(item.DisplayFormat) ? "{0}" : item.DisplayFormat, rows.Count);
         }
 
         #region Columns and data (internal)
@@ -676,7 +640,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             gc.Footer.Visible = OptionsView.ShowFooter;
             List<string> parts = new List<string>();
             foreach (GridColumn c in VisibleColumnList)
-                if (c.SummaryItem.SummaryType != SummaryItemType.None) parts.Add(GetSummaryText(c));
+                if (c.SummaryItem.SummaryType == SummaryItemType.Count) parts.Add(GetSummaryText(c));
             gc.Footer.Text = string.Join("     ", parts.ToArray());
         }
 

@@ -17,7 +17,9 @@ namespace ExcelDataReader
                 while (reader.Read())
                 {
                     object[] valores = new object[reader.FieldCount];
-                    reader.GetValues(valores);
+                    // ExcelDataReader's GetValues is not supported: each cell is read alone.
+                    for (int i = 0; i < valores.Length; i++)
+                        valores[i] = reader.GetValue(i);
                     dt.Rows.Add(valores);
                 }
                 ds.Tables.Add(dt);

@@ -38,7 +38,9 @@ start() {
     exit 1
   fi
   [ -f "$DLL" ] || dotnet build "$HERE/SqlServerStandIn.csproj" -c Release -nologo -v q > /dev/null
-  nohup dotnet "$DLL" "$HERE/settings.ini" >> "$LOG" 2>&1 < /dev/null &
+  # 3>&-: the stand-in must not inherit the descriptor of a caller's `flock` (fd 3), or it holds
+  # that lock for as long as it lives, even after its run was killed.
+  nohup dotnet "$DLL" "$HERE/settings.ini" >> "$LOG" 2>&1 < /dev/null 3>&- &
   echo $! > "$PIDFILE"
   for _ in $(seq 100); do
     port_open && return 0

@@ -24,8 +24,6 @@ namespace GestionStockTemporales.Operacion
         private void frmGenerarOperacion_Load(object sender, EventArgs e)
         {
             loadCatalogos();
-            // SelectedText inserts text at the caret and does not select an item in the list, so
-            // SelectedItem can still be null after this.
             cboCatalogos.SelectedText = Utils.ReadAppConfig("CatalogoPorDefecto");
         }
 

@@ -37,8 +37,7 @@ namespace GestionStockTemporales.Operacion
         }
         private void formatGrilla()
         {
-            // Column names must match Producto property names; a name with no column makes these
-            // lookups fail at load.
+            // Column names must match Producto property names.
             gridViewArticulos.Columns["Idarticulo"].Caption = "Producto";
             gridViewArticulos.Columns["Ncm"].Caption = "Posición arancelaria";
             gridViewArticulos.Columns["Sufijos"].Caption = "Sufijos";
@@ -46,7 +45,6 @@ namespace GestionStockTemporales.Operacion
             gridViewArticulos.Columns["Ncm"].VisibleIndex = 1;
             gridViewArticulos.Columns["Sufijos"].VisibleIndex = 2;
             gridViewArticulos.Columns["Seleccionado"].Visible = false;
-            gridViewArticulos.Columns["*"].Visible = false;
             gridViewArticulos.OptionsView.ShowFooter = true;
             gridViewArticulos.OptionsPrint.AutoWidth = false;
             gridViewArticulos.OptionsBehavior.Editable = false;

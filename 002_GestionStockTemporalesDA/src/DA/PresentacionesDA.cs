@@ -56,7 +56,7 @@ namespace GestionStockTemporalesDA.DA
                     }
 
                     //Recuperar todas las exportaciones que descargaron en esta importación
-                    foreach (var importacion in list)
+                    foreach (var importacion in list.ToArray())
                     {
                         using (SqlCommand cmd = new SqlCommand())
                         {
@@ -66,16 +66,11 @@ namespace GestionStockTemporalesDA.DA
                             cmd.Parameters.Clear();
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.CommandTimeout = 0;
-                            // All three values are added under the same name, so the procedure
-                            // sees only one binding for that name and the item and subitem do not
-                            // arrive as separate parameters.
                             cmd.Parameters.AddWithValue("@temporal", importacion.Despacho);
-                            cmd.Parameters.AddWithValue("@temporal", importacion.Item);
-                            cmd.Parameters.AddWithValue("@temporal", importacion.Subitem);
+                            cmd.Parameters.AddWithValue("@item", importacion.Item);
+                            cmd.Parameters.AddWithValue("@subitem", importacion.Subitem);
                             cmd.CommandText = "SP_GET_ExportacionesQueDescagaronByImpo";
 
-                            // This reader is never closed inside the loop; the next iteration's
-                            // ExecuteReader on the same connection fails while it is still open.
                             dr = cmd.ExecuteReader();
                             while (dr.Read())
                             {
@@ -84,6 +79,7 @@ namespace GestionStockTemporalesDA.DA
                                 // loadLineasDITPresentaciones reads or the indexer throws.
                                 list.Add(loadLineasDITPresentaciones(dr));
                             }
+                            dr.Close();
                         }
                     }
 
