@@ -17,7 +17,6 @@ namespace GestionStockTemporales
     {
         private SimpleButton btn_GenerarOperacion;
         private SimpleButton btn_Exportaciones;
-        private SimpleButton btn_Actualizar;
         private GridControl gridControlTemporales;
         private GridView gridViewTemporales;
         private IContainer components = null;
@@ -37,11 +36,6 @@ namespace GestionStockTemporales
             // A null table (an error, already logged) leaves the grid empty.
             gridControlTemporales.DataSource = SqlFactoryDA.getTemporalesDA().getAllTemporales();
             gridViewTemporales.BestFitColumns();
-        }
-
-        private void btn_Actualizar_Click(object sender, EventArgs e)
-        {
-            loadTemporales();
         }
 
         /// <summary>
@@ -75,7 +69,6 @@ namespace GestionStockTemporales
         {
             this.btn_GenerarOperacion = new SimpleButton();
             this.btn_Exportaciones = new SimpleButton();
-            this.btn_Actualizar = new SimpleButton();
             this.gridControlTemporales = new GridControl();
             this.gridViewTemporales = new GridView();
             ((ISupportInitialize)(this.gridControlTemporales)).BeginInit();
@@ -100,16 +93,6 @@ namespace GestionStockTemporales
             this.btn_Exportaciones.Text = "Exportaciones";
             this.btn_Exportaciones.Click += new EventHandler(this.btn_Exportaciones_Click);
             // 
-            // btn_Actualizar
-            // 
-            this.btn_Actualizar.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btn_Actualizar.Location = new Point(770, 12);
-            this.btn_Actualizar.Name = "btn_Actualizar";
-            this.btn_Actualizar.Size = new Size(150, 33);
-            this.btn_Actualizar.TabIndex = 2;
-            this.btn_Actualizar.Text = "Actualizar";
-            this.btn_Actualizar.Click += new EventHandler(this.btn_Actualizar_Click);
-            // 
             // gridControlTemporales
             // 
             this.gridControlTemporales.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -133,7 +116,6 @@ namespace GestionStockTemporales
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(932, 517);
             this.Controls.Add(this.gridControlTemporales);
-            this.Controls.Add(this.btn_Actualizar);
             this.Controls.Add(this.btn_Exportaciones);
             this.Controls.Add(this.btn_GenerarOperacion);
             this.Name = "frmMain";
