@@ -298,8 +298,9 @@ namespace GestionStockTemporales.Tests
             using (new Ventanas(Responder))
             using (frmVerDescarga frm = Procesar(false, Necesidad("INS3", 30)))
             {
-                Assert.Equal(new[] { "2 20 0 0", "1 10 15 0" },
-                    Descarga(frm).Select(s => s.Numero_de_subitem + " " + s.Cantidad_expo.ToString("0.#####") + " " + s.Disponible_subitem_stock.ToString("0.#####") + " " + s.Disponible_item_stock.ToString("0.#####")));
+                // The last figure is the subitem's remaining CIF, at 2 a unit.
+                Assert.Equal(new[] { "2 20 0 0 0", "1 10 15 0 30" },
+                    Descarga(frm).Select(s => s.Numero_de_subitem + " " + s.Cantidad_expo.ToString("0.#####") + " " + s.Disponible_subitem_stock.ToString("0.#####") + " " + s.Disponible_item_stock.ToString("0.#####") + " " + s.Valor_cif_disponible.ToString("0.#####")));
                 Assert.Empty(Campo<List<Insumo>>(frm, "_listInsumosPendientes"));
             }
         }

@@ -848,10 +848,9 @@ namespace GestionStockTemporales.Stock
                                         cantidadperdidas = Math.Round(elemstock.Disponible_subitem_stock * insumo.Cantidad_perdidas,5);
                                         unidadresiduos = elemstock.Disponible_subitem_stock - cantidadmerma;
                                         unidadperdidastotal = elemstock.Disponible_subitem_stock - cantidadperdidas;
-                                        // As in the item branch, the balance appears twice in this
-                                        // total: once through residue plus waste, and once through
-                                        // loss total plus loss.
-                                        cantidaddescargaenitem = elemstock.Cantidad_descargada_subitem_stock + unidadresiduos + cantidadmerma + cantidadperdidas + unidadperdidastotal;
+                                        // The whole balance is added to what the subitem has
+                                        // discharged: residue plus waste.
+                                        cantidaddescargaenitem = elemstock.Cantidad_descargada_subitem_stock + unidadresiduos + cantidadmerma;
                                         // si no me alcanza para lo que necesito en el item, pongo todo lo que se en merma y zero en disponible
                                         valorCifMerma = Math.Round(elemstock.Valor_cif_unitario * cantidadmerma, 5);
                                         valorCifPerdida = Math.Round(elemstock.Valor_cif_unitario * cantidadperdidas, 5);
@@ -891,11 +890,9 @@ namespace GestionStockTemporales.Stock
                                     // far, including the quantity just taken.
                                     decimal cifUtilizado = Math.Round(elemstock.Cantidad_descargada_subitem_stock * elemstock.Valor_cif_unitario, 5);
 
-                                    // The remaining CIF is the original subitem CIF minus this
-                                    // row's CIF and the running discharged CIF. Because the
-                                    // running figure already includes this row, the quantity just
-                                    // taken is subtracted twice.
-                                    stock.Valor_cif_disponible = Math.Round(cifTotalItem - (stock.Valor_cif_Utilizado + cifUtilizado), 5);
+                                    // The remaining CIF is the original subitem CIF minus the
+                                    // running discharged CIF, which already includes this row.
+                                    stock.Valor_cif_disponible = Math.Round(cifTotalItem - cifUtilizado, 5);
                                     _listDescargaEnStock.Add(stock);
                                 }
 
