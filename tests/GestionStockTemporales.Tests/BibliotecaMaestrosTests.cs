@@ -114,6 +114,8 @@ namespace GestionStockTemporales.Tests
 
             Assert.True(da.deleteProducto("P1"));
             Assert.False(da.ExistInCtit_Productos(p));
+            da.Delete("P2");
+            Assert.Equal("P3", Assert.Single(da.LoadAllProductos()).Idarticulo);
         }
 
         static Insumo Ins(string codigo, string descripcion, decimal cif)

@@ -394,8 +394,8 @@ namespace GestionStockTemporalesDA.DA
         }
 
         /// <summary>
-        /// The fila argument is never passed to the procedure, so SP_DELETE_PRODUCTO runs with no
-        /// parameters; errors are only logged.
+        /// Deletes the product whose code is fila through SP_DELETE_PRODUCTO; errors are only
+        /// logged.
         /// </summary>
         public void Delete(string fila)
         {
@@ -410,6 +410,7 @@ namespace GestionStockTemporalesDA.DA
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.CommandText = "SP_DELETE_PRODUCTO";
+                        cmd.Parameters.AddWithValue("@CODIGO", fila);
                         cmd.ExecuteNonQuery();
                     }
                 }
