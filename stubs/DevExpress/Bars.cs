@@ -22,9 +22,7 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         public Image Image { get; set; }
-        public Image LargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
     }
 
     /// <summary>A command shown by the ribbon wherever a group links it.</summary>
@@ -278,7 +276,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         private Image ImageOf(BarItem item)
         {
-            if (item.ImageOptions.LargeImage != null) return item.ImageOptions.LargeImage;
             if (item.ImageOptions.Image != null) return item.ImageOptions.Image;
             ImageCollection images = Images as ImageCollection;
             return images != null ? images.Images[item.ImageIndex] : null;

@@ -19,7 +19,6 @@ namespace DevExpress.XtraEditors
     {
         public Image Image { get; set; }
         public ImageLocation Location { get; set; }
-        public object ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -58,8 +57,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemComboBox Properties { get { return properties; } }
 
-        public event EventHandler EditValueChanged;
-
         /// <summary>As DevExpress's: the edit value, so text typed in the box (or set through SelectedText) is the selected item too.</summary>
         public new object SelectedItem { get { return EditValue; } set { base.SelectedItem = value; } }
 
@@ -76,13 +73,6 @@ namespace DevExpress.XtraEditors
                 if (index >= 0) SelectedIndex = index;
                 else Text = value == null ? "" : value.ToString();
             }
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            EventHandler handler = EditValueChanged;
-            if (handler != null) handler(this, EventArgs.Empty);
         }
 
         protected override void OnHandleCreated(EventArgs e)

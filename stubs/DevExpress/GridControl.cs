@@ -117,13 +117,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public string DataMember { get; set; }
-
-        public void RefreshDataSource()
-        {
-            GridView view = mainView as GridView;
-            if (view != null) view.RefreshData();
-        }
 
         public void ExportToXlsx(string filePath)
         {
@@ -272,9 +265,6 @@ namespace DevExpress.XtraGrid.Columns
                 View.MoveColumn(this, value);
             }
         }
-
-        /// <summary>The footer text of the column's summary, "" when it has none.</summary>
-        public string SummaryText { get { return View == null ? "" : View.GetSummaryText(this); } }
 
         internal void LayoutChanged(bool columns)
         {

@@ -34,27 +34,24 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue)
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column)
         {
-            RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = new AppearanceObject();
+            RowHandle = rowHandle; Column = column; Appearance = new AppearanceObject();
         }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
         public AppearanceObject Appearance { get; private set; }
     }
 
     public class RowCellClickEventArgs : MouseEventArgs
     {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
-            RowHandle = rowHandle; Column = column; CellValue = cellValue;
+            RowHandle = rowHandle; Column = column;
         }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public class GridViewAppearances
@@ -149,7 +146,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
 
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -162,7 +158,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Number of rows shown (those that pass the find panel).</summary>
         public int RowCount { get { return rows.Count; } }
-        public string FindFilterText { get { return findText; } }
 
         /// <summary>The focused row's handle, GridControl.InvalidRowHandle when there are no rows.</summary>
         public int FocusedRowHandle
@@ -186,15 +181,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             int index = rows[rowHandle];
             return index < list.Count ? list[index] : null;
         }
-
-        public DataRow GetDataRow(int rowHandle)
-        {
-            DataRowView view = GetRow(rowHandle) as DataRowView;
-            return view != null ? view.Row : null;
-        }
-
-        public object GetFocusedRow() { return GetRow(focused); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focused); }
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -242,16 +228,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             ScheduleSync();
         }
 
-        /// <summary>Makes one visible column for each property of the bound data, replacing the columns.</summary>
-        public void PopulateColumns()
-        {
-            columns.Clear();
-            if (properties == null && source != null) properties = PropertiesOf(source);
-            AddColumnsFromData();
-            ComputeRows(true);
-            ScheduleSync();
-        }
-
         #endregion
 
         #region Find panel, filter, editor
@@ -279,14 +255,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView g = UiGrid();
             if (g != null && (g.IsCurrentCellDirty || g.IsCurrentCellInEditMode)) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
-
-        public void CloseEditor()
-        {
-            DataGridView g = UiGrid();
-            if (g != null && g.IsCurrentCellInEditMode) g.EndEdit();
-        }
-
-        public void UpdateCurrentRow() { CloseEditor(); }
 
         /// <summary>Sizes every column to its caption and the text of its rows.</summary>
         public void BestFitColumns()
@@ -550,7 +518,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowCellClickEventHandler handler = RowCellClick;
                 if (handler == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 GridColumn c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
-                handler(this, new RowCellClickEventArgs(e, e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
+                handler(this, new RowCellClickEventArgs(e, e.RowIndex, c));
             };
             g.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) PerformDoubleClick(); };
             g.KeyDown += (s, e) => { if (e.Control && e.KeyCode == Keys.F) { ShowFindPanel(); gc.FindBox.Focus(); } };
@@ -728,7 +696,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowStyleEventArgs rowArgs = null;
                 RowCellStyleEventArgs cellArgs = null;
                 if (rowStyle != null) { rowArgs = new RowStyleEventArgs(e.RowIndex); rowStyle(this, rowArgs); }
-                if (cellStyle != null) { cellArgs = new RowCellStyleEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c)); cellStyle(this, cellArgs); }
+                if (cellStyle != null) { cellArgs = new RowCellStyleEventArgs(e.RowIndex, c); cellStyle(this, cellArgs); }
                 bool rowWins = rowArgs != null && rowArgs.HighPriority;
                 if (!rowWins && rowArgs != null) Apply(e.CellStyle, rowArgs.Appearance);
                 if (cellArgs != null) Apply(e.CellStyle, cellArgs.Appearance);

@@ -63,16 +63,8 @@ namespace DevExpress.Utils
             get { return index >= 0 && index < images.Count ? images[index] : null; }
         }
 
-        public void Add(Image image) { images.Add(image); }
-
         /// <summary>Names the image at index; works also when the collection holds no image there.</summary>
         public void SetKeyName(int index, string name) { keys[index] = name; }
-
-        public string GetKeyName(int index)
-        {
-            string name;
-            return keys.TryGetValue(index, out name) ? name : null;
-        }
     }
 
     public class ImageCollection : Component, ISupportInitialize
