@@ -16,7 +16,7 @@ namespace Alpha.DamNet
 
     public class DamNetMain
     {
-        public const string Archivo = "DamNet.conf";
+        private const string Archivo = "DamNet.conf";
 
         /// <summary>Returns the entity's connection data, or null for an entity it does not know.</summary>
         public DatosConexionNet getDatosConexion(string entidad)

@@ -13,24 +13,13 @@ namespace DevExpress.XtraBars
 {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; private set; }
-    }
-
-    public class BarItemImageOptions
-    {
-        public Image Image { get; set; }
-        public int ImageIndex { get; set; } = -1;
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     /// <summary>A command shown by the ribbon wherever a group links it.</summary>
     public class BarItem : Component
     {
         private string caption = "";
         private bool enabled = true;
-        private readonly BarItemImageOptions imageOptions = new BarItemImageOptions();
         internal readonly List<ToolStripButton> Buttons = new List<ToolStripButton>();
 
         public string Caption
@@ -47,19 +36,18 @@ namespace DevExpress.XtraBars
 
         public int Id { get; set; }
         public string Name { get; set; }
-        public int ImageIndex { get { return imageOptions.ImageIndex; } set { imageOptions.ImageIndex = value; } }
-        public BarItemImageOptions ImageOptions { get { return imageOptions; } }
+        public int ImageIndex { get; set; } = -1;
         public RibbonItemStyles RibbonStyle { get; set; }
-        public RibbonControl Ribbon { get; internal set; }
+        internal RibbonControl Ribbon { get; set; }
 
         public event ItemClickEventHandler ItemClick;
 
         /// <summary>Raises ItemClick as a click on the item does (nothing while disabled).</summary>
-        public void PerformClick()
+        internal void PerformClick()
         {
             if (!enabled) return;
             ItemClickEventHandler handler = ItemClick;
-            if (handler != null) handler((object)Ribbon ?? this, new ItemClickEventArgs(this));
+            if (handler != null) handler((object)Ribbon ?? this, new ItemClickEventArgs());
         }
 
         public override string ToString() { return caption; }
@@ -70,10 +58,9 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonItemStyles { Large, All }
 
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+    public enum RibbonQuickAccessToolbarLocation { Hidden }
 
     /// <summary>A list that tells its ribbon when it changes.</summary>
     public class RibbonList<T> : List<T>
@@ -87,7 +74,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonPageGroupItemLinkCollection : RibbonList<BarItem>
     {
         internal RibbonPageGroupItemLinkCollection(Action<BarItem> added) : base(added) { }
-        public void Add(BarItem item, bool beginGroup) { Add(item); }
     }
 
     public class RibbonPageGroup : Component
@@ -96,13 +82,12 @@ namespace DevExpress.XtraBars.Ribbon
         private string text = "";
 
         public RibbonPageGroup() { itemLinks = new RibbonPageGroupItemLinkCollection(i => Changed()); }
-        public RibbonPageGroup(string text) : this() { Text = text; }
 
         public RibbonPageGroupItemLinkCollection ItemLinks { get { return itemLinks; } }
         public string Name { get; set; }
         public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
         public bool AllowTextClipping { get; set; } = true;
-        public RibbonPage Page { get; internal set; }
+        internal RibbonPage Page { get; set; }
 
         private void Changed() { if (Page != null) Page.Changed(); }
     }
@@ -113,12 +98,11 @@ namespace DevExpress.XtraBars.Ribbon
         private string text = "";
 
         public RibbonPage() { groups = new RibbonList<RibbonPageGroup>(g => { g.Page = this; Changed(); }); }
-        public RibbonPage(string text) : this() { Text = text; }
 
         public RibbonList<RibbonPageGroup> Groups { get { return groups; } }
         public string Name { get; set; }
         public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
-        public RibbonControl Ribbon { get; internal set; }
+        internal RibbonControl Ribbon { get; set; }
 
         internal void Changed() { if (Ribbon != null) Ribbon.Rebuild(); }
     }
@@ -276,7 +260,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         private Image ImageOf(BarItem item)
         {
-            if (item.ImageOptions.Image != null) return item.ImageOptions.Image;
             ImageCollection images = Images as ImageCollection;
             return images != null ? images.Images[item.ImageIndex] : null;
         }

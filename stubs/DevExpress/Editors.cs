@@ -11,25 +11,16 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { MiddleCenter, MiddleLeft }
 
-    public enum FindMode { Default, Always, FindClick }
-
-    public class SimpleButtonImageOptions
-    {
-        public Image Image { get; set; }
-        public ImageLocation Location { get; set; }
-        public int ImageIndex { get; set; } = -1;
-    }
+    public enum FindMode { Always }
 
     /// <summary>A Button with the DevExpress appearance and image properties (kept as given).</summary>
     public class SimpleButton : Button
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
-        private readonly SimpleButtonImageOptions imageOptions = new SimpleButtonImageOptions();
 
         public AppearanceObject Appearance { get { return appearance; } }
-        public SimpleButtonImageOptions ImageOptions { get { return imageOptions; } }
         public ImageLocation ImageLocation { get; set; }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -38,13 +29,12 @@ namespace DevExpress.XtraEditors
             if (appearance.BackColor != Color.Empty) BackColor = appearance.BackColor;
             if (appearance.ForeColor != Color.Empty) ForeColor = appearance.ForeColor;
             if (appearance.Font != null) Font = appearance.Font;
-            if (imageOptions.Image != null && Image == null) Image = imageOptions.Image;
         }
     }
 
     /// <summary>
     /// A ComboBox whose list is filled through Properties.Items. SelectedIndex, SelectedText and Text
-    /// behave as the ComboBox's; EditValue and SelectedItem are the chosen item, or the typed text.
+    /// behave as the ComboBox's; SelectedItem is the chosen item, or the typed text.
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
@@ -58,20 +48,12 @@ namespace DevExpress.XtraEditors
         public RepositoryItemComboBox Properties { get { return properties; } }
 
         /// <summary>As DevExpress's: the edit value, so text typed in the box (or set through SelectedText) is the selected item too.</summary>
-        public new object SelectedItem { get { return EditValue; } set { base.SelectedItem = value; } }
-
-        public object EditValue
+        public new object SelectedItem
         {
             get
             {
                 if (base.SelectedItem != null) return base.SelectedItem;
                 return string.IsNullOrEmpty(Text) ? null : Text;
-            }
-            set
-            {
-                int index = value == null ? -1 : Items.IndexOf(value);
-                if (index >= 0) SelectedIndex = index;
-                else Text = value == null ? "" : value.ToString();
             }
         }
 
@@ -88,13 +70,12 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Plus, Minus, Delete, OK, Undo, Redo, Search, Clear, DropDown }
+    public enum ButtonPredefines { Combo }
 
+    /// <summary>A button of the editor; the ComboBox shows its own drop-down button.</summary>
     public class EditorButton
     {
-        public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
@@ -106,11 +87,7 @@ namespace DevExpress.XtraEditors.Controls
 
         internal ComboBoxItemCollection(ComboBox owner) { this.owner = owner; }
 
-        public int Count { get { return owner.Items.Count; } }
-        public object this[int index] { get { return owner.Items[index]; } }
         public int Add(object item) { return owner.Items.Add(item); }
-        public void AddRange(object[] items) { owner.Items.AddRange(items); }
-        public void Clear() { owner.Items.Clear(); }
     }
 }
 

@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid
 
     public class GridControl : Control, ISupportInitialize
     {
-        public const int InvalidRowHandle = int.MinValue;
+        internal const int InvalidRowHandle = int.MinValue;
 
         private BaseView mainView;
         private object dataSource;
@@ -117,13 +117,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-
-        public void ExportToXlsx(string filePath)
-        {
-            GridView view = mainView as GridView;
-            if (view != null) view.ExportToXlsx(filePath);
-        }
-
         public void BeginInit() { }
         public void EndInit() { if (mainView != null) mainView.ScheduleSync(); }
 
@@ -137,7 +130,7 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ScrollVisibility { Never, Always, Auto }
+    public enum ScrollVisibility { Always }
 
     /// <summary>A view of a GridControl: a Component that the designers initialize.</summary>
     public abstract class BaseView : Component, ISupportInitialize
@@ -169,13 +162,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum FixedStyle { None, Left, Right }
+    public enum FixedStyle { None, Left }
 
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
     }
 
     public class GridColumnSummaryItem
@@ -210,10 +201,9 @@ namespace DevExpress.XtraGrid.Columns
         internal int PendingIndex = -1;
         internal bool HasPending;
 
-        public GridColumn() { summaryItem.Column = this; }
+        internal GridColumn() { summaryItem.Column = this; }
 
-        public string Name { get; set; }
-        public int Width { get; set; }
+        internal int Width { get; set; }
         public OptionsColumn OptionsColumn { get { return optionsColumn; } }
         public GridColumnSummaryItem SummaryItem { get { return summaryItem; } }
 
@@ -230,7 +220,7 @@ namespace DevExpress.XtraGrid.Columns
             set { caption = value ?? ""; LayoutChanged(true); }
         }
 
-        public string GetCaption() { return caption.Length > 0 ? caption : fieldName; }
+        internal string GetCaption() { return caption.Length > 0 ? caption : fieldName; }
 
         public FixedStyle Fixed
         {
@@ -284,41 +274,23 @@ namespace DevExpress.XtraGrid.Columns
         public int Count { get { return list.Count; } }
         public GridColumn this[int index] { get { return list[index]; } }
 
-        /// <summary>The column bound to fieldName (or else so named), or null when there is none.</summary>
-        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); } }
-
-        public GridColumn ColumnByFieldName(string fieldName)
+        /// <summary>The column bound to fieldName, or null when there is none.</summary>
+        public GridColumn this[string fieldName]
         {
-            foreach (GridColumn c in list) if (c.FieldName == fieldName) return c;
-            return null;
+            get
+            {
+                foreach (GridColumn c in list) if (c.FieldName == fieldName) return c;
+                return null;
+            }
         }
 
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn c in list) if (c.Name == name) return c;
-            return null;
-        }
+        internal int IndexOf(GridColumn column) { return list.IndexOf(column); }
 
-        public int IndexOf(GridColumn column) { return list.IndexOf(column); }
-
-        public void Add(GridColumn column)
+        internal void Add(GridColumn column)
         {
             if (column == null || list.Contains(column)) return;
             list.Add(column);
             view.Attach(column);
-        }
-
-        public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
-
-        public void Remove(GridColumn column)
-        {
-            if (!list.Remove(column)) return;
-            view.Detach(column);
-        }
-
-        public void Clear()
-        {
-            foreach (GridColumn c in list.ToArray()) Remove(c);
         }
 
         public IEnumerator<GridColumn> GetEnumerator() { return list.GetEnumerator(); }

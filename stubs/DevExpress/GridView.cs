@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowStyleEventArgs : EventArgs
     {
-        public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; Appearance = new AppearanceObject(); }
+        internal RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; Appearance = new AppearanceObject(); }
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         /// <summary>When true the row's colours win over those set per cell in RowCellStyle.</summary>
@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column)
+        internal RowCellStyleEventArgs(int rowHandle, GridColumn column)
         {
             RowHandle = rowHandle; Column = column; Appearance = new AppearanceObject();
         }
@@ -45,13 +45,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellClickEventArgs : MouseEventArgs
     {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
-            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
-        {
-            RowHandle = rowHandle; Column = column;
-        }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
+        internal RowCellClickEventArgs(MouseEventArgs e) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { }
     }
 
     public class GridViewAppearances
@@ -171,10 +165,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
+        private bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
 
         /// <summary>The bound object of a row (a DataRowView for a DataTable), or null.</summary>
-        public object GetRow(int rowHandle)
+        private object GetRow(int rowHandle)
         {
             IList list = source;
             if (list == null || rowHandle < 0 || rowHandle >= rows.Count) return null;
@@ -196,7 +190,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The cell's text as shown: "" for null, dates as short dates, the rest as text.</summary>
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return DisplayText(GetRowCellValue(rowHandle, column)); }
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return DisplayText(GetRowCellValue(rowHandle, fieldName)); }
 
         /// <summary>Sets the cell of the bound object, converting value to the field's type.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -213,13 +206,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (OptionsView.ShowFooter) UpdateFooter();
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
-        {
-            if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
-        }
-
         /// <summary>Reads the bound list again (rows added or removed) and shows it.</summary>
-        public void RefreshData()
+        private void RefreshData()
         {
             if (GridControl != null && GridControl.DataSource != null && source == null) { OnDataSourceChanged(); return; }
             if (properties == null && source != null) properties = PropertiesOf(source);
@@ -247,7 +235,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ScheduleSync();
         }
 
-        public void ShowFindPanel() { findPanelShown = true; ScheduleSync(); }
+        private void ShowFindPanel() { findPanelShown = true; ScheduleSync(); }
 
         /// <summary>Writes a value being edited in the active cell into the bound object.</summary>
         public void PostEditor()
@@ -274,7 +262,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Raises DoubleClick as a double-click on a row does.</summary>
-        public void PerformDoubleClick()
+        private void PerformDoubleClick()
         {
             EventHandler handler = DoubleClick;
             if (handler != null) handler(this, EventArgs.Empty);
@@ -332,14 +320,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             ScheduleSync();
         }
 
-        internal void Detach(GridColumn column)
-        {
-            VisibleColumnList.Remove(column);
-            column.View = null;
-            if (sortColumn == column) sortColumn = null;
-            ScheduleSync();
-        }
-
         internal void MoveColumn(GridColumn column, int index)
         {
             VisibleColumnList.Remove(column);
@@ -383,7 +363,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!p.IsBrowsable) continue;
                 GridColumn c = new GridColumn();
                 c.FieldName = p.Name;
-                c.Name = "col" + p.Name;
                 c.PendingIndex = int.MaxValue;
                 c.HasPending = true;
                 columns.Add(c);
@@ -516,9 +495,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseClick += (s, e) =>
             {
                 RowCellClickEventHandler handler = RowCellClick;
-                if (handler == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                GridColumn c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
-                handler(this, new RowCellClickEventArgs(e, e.RowIndex, c));
+                if (handler != null && e.RowIndex >= 0 && e.ColumnIndex >= 0) handler(this, new RowCellClickEventArgs(e));
             };
             g.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) PerformDoubleClick(); };
             g.KeyDown += (s, e) => { if (e.Control && e.KeyCode == Keys.F) { ShowFindPanel(); gc.FindBox.Focus(); } };
@@ -575,7 +552,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.Tag = c;
                     dc.ValueType = type == typeof(bool) ? typeof(bool) : typeof(string);
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || p == null || p.IsReadOnly;
+                    dc.ReadOnly = !editable || c.OptionsColumn.ReadOnly || p == null || p.IsReadOnly;
                     if (autoWidth) { dc.MinimumWidth = 20; dc.FillWeight = c.Width > 0 ? c.Width : 100; }
                     else dc.Width = c.Width > 0 ? c.Width : 100;
                     g.Columns.Add(dc);
@@ -661,7 +638,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (clearingCell || syncing) return;
             DataGridView g = (DataGridView)sender;
             GridColumn c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
-            try { SetRowCellValue(e.RowIndex, c, e.Value); }
+            try { SetRowCellValue(e.RowIndex, c.FieldName, e.Value); }
             catch (Exception ex) { Debug.WriteLine(ex.Message); }
         }
 
@@ -677,7 +654,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 object value = cell.Value;
                 if (!Equals(value, GridValue(g, e.RowIndex, e.ColumnIndex)))
-                    SetRowCellValue(e.RowIndex, (GridColumn)g.Columns[e.ColumnIndex].Tag, value);
+                    SetRowCellValue(e.RowIndex, ((GridColumn)g.Columns[e.ColumnIndex].Tag).FieldName, value);
                 cell.Value = null;
             }
             catch (Exception ex) { Debug.WriteLine(ex.Message); }
@@ -717,7 +694,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView g = (DataGridView)sender;
             if (e.Button != MouseButtons.Left || e.ColumnIndex < 0) return;
             GridColumn c = (GridColumn)g.Columns[e.ColumnIndex].Tag;
-            if (!c.OptionsColumn.AllowSort) return;
             sortDescending = sortColumn == c && !sortDescending;
             sortColumn = c;
             ComputeRows(true);

@@ -7,7 +7,7 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center, Far }
 
     /// <summary>Which of an appearance's values are meant to be used (kept as given).</summary>
     public class AppearanceOptions
@@ -44,10 +44,7 @@ namespace DevExpress.Utils
 
     /// <summary>The serialized images of an ImageCollection; a form's resources may hold none.</summary>
     [Serializable]
-    public class ImageCollectionStreamer
-    {
-        public ImageCollectionStreamer() { }
-    }
+    public class ImageCollectionStreamer { }
 
     /// <summary>The images of an ImageCollection, with names given by index.</summary>
     public class ImageCollectionImages
@@ -55,10 +52,8 @@ namespace DevExpress.Utils
         private readonly List<Image> images = new List<Image>();
         private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
 
-        public int Count { get { return images.Count; } }
-
         /// <summary>The image at index, or null when the collection has none there.</summary>
-        public Image this[int index]
+        internal Image this[int index]
         {
             get { return index >= 0 && index < images.Count ? images[index] : null; }
         }
@@ -71,10 +66,9 @@ namespace DevExpress.Utils
     {
         private readonly ImageCollectionImages images = new ImageCollectionImages();
 
-        public ImageCollection() { ImageSize = new Size(16, 16); }
-
-        public ImageCollection(IContainer container) : this()
+        public ImageCollection(IContainer container)
         {
+            ImageSize = new Size(16, 16);
             if (container != null) container.Add(this);
         }
 
@@ -91,5 +85,5 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Data
 {
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Count, None }
 }

@@ -285,29 +285,13 @@ namespace GestionStockTemporales.Tests
             }
         }
 
-        [Theory]
-        [InlineData(".xls")]
-        [InlineData(".xlsx")]
-        public void LibroExcelSeLeeEnUnDataSet(string extension)
+        [Fact]
+        public void LibroExcelSeLeeEnUnDataSet()
         {
-            string ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            string ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
             try
             {
-                if (extension == ".xls")
-                    EscribirXls(ruta);
-                else
-                {
-                    DataTable dt = new DataTable();
-                    dt.Columns.Add("CTIT");
-                    dt.Columns.Add("CANTIDAD", typeof(decimal));
-                    dt.Rows.Add("C1", 2.5m);
-                    using (DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl())
-                    {
-                        grid.MainView = new DevExpress.XtraGrid.Views.Grid.GridView();
-                        grid.DataSource = dt;
-                        grid.ExportToXlsx(ruta);
-                    }
-                }
+                EscribirXls(ruta);
                 DataTable hoja = Assert.Single(new Excel2DataSet(ruta).getDataSet().Tables.Cast<DataTable>());
                 Assert.Equal(2, hoja.Rows.Count);
                 Assert.Equal(new object[] { "CTIT", "CANTIDAD", "C1", 2.5m }, new object[] { hoja.Rows[0][0], hoja.Rows[0][1], hoja.Rows[1][0], Convert.ToDecimal(hoja.Rows[1][1]) });

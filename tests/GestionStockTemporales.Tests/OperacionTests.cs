@@ -44,6 +44,12 @@ namespace GestionStockTemporales.Tests
             return (T)(tipo ?? o.GetType()).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        /// <summary>Clicks the window's ribbon item as its button on the ribbon does.</summary>
+        static void Pulsar(Form frm, string item)
+        {
+            typeof(BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<BarItem>(frm, item), null);
+        }
+
         /// <summary>The text of a message box (Mono draws it, so it is no control's text), else null.</summary>
         static string Mensaje(Form f)
         {
@@ -101,7 +107,7 @@ namespace GestionStockTemporales.Tests
             frm.Show();
             ComboBoxEdit combo = Campo<ComboBoxEdit>(frm, "cboCatalogos");
             Assert.Equal(new object[] { "CAT1", "CAT2" }, combo.Items.Cast<object>().OrderBy(x => x).ToArray());
-            combo.SelectedItem = "CAT1";
+            combo.SelectedIndex = combo.Items.IndexOf("CAT1");
             if (conEnter)
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { new KeyEventArgs(Keys.Return) });
             else
@@ -134,11 +140,11 @@ namespace GestionStockTemporales.Tests
                     vistos = new List<Producto>((List<Producto>)Campo<DevExpress.XtraGrid.GridControl>(f, "gridControlArticulos").DataSource);
                     return DialogResult.Cancel;
                 }))
-                    Campo<BarButtonItem>(frm, "barButtonItem2").PerformClick();
+                    Pulsar(frm, "barButtonItem2");
                 Assert.Equal(new[] { "PROD1" }, vistos.Select(p => p.Idarticulo));
 
                 using (Responder())
-                    Campo<BarButtonItem>(frm, "btn_anexos").PerformClick();
+                    Pulsar(frm, "btn_anexos");
                 Insumo insumo = Assert.Single(_insumos);
                 Assert.Equal(new object[] { "INS1", "PROD1", "CAT1", "CTIT-1", 120m, 30m, 2m },
                     new object[] { insumo.Codigo_insumo, insumo.Codigo_de_producto, insumo.Idcatalogo, insumo.Ctit, insumo.Cantidad_producto, insumo.Cantidad_insumo, insumo.Valor_cif });
@@ -163,7 +169,7 @@ namespace GestionStockTemporales.Tests
                         Campo<Button>(dialogo, "openSaveButton", typeof(FileDialog)).PerformClick();
                         return null;
                     }))
-                        Campo<BarButtonItem>(frm, "btn_EXPORTAR").PerformClick();
+                        Pulsar(frm, "btn_EXPORTAR");
                     // As after a choice from the list, the combo's text stands selected when closing.
                     Campo<ComboBoxEdit>(frm, "cboCatalogos").SelectAll();
                     frm.Close();
@@ -197,14 +203,14 @@ namespace GestionStockTemporales.Tests
                 Marcar(frm, "PROD1", 5);
                 Marcar(frm, "PROD2", 7);
                 using (Responder())
-                    Campo<BarButtonItem>(frm, "barButtonItem3").PerformClick();
+                    Pulsar(frm, "barButtonItem3");
                 List<Producto> cargados = Campo<List<Producto>>(frm, "ProductosCargados");
                 Assert.All(cargados, p => Assert.False(p.Seleccionado || p.Cantidad != 0));
 
                 using (Responder(DialogResult.OK))
                 {
-                    Campo<BarButtonItem>(frm, "barButtonItem2").PerformClick();
-                    Campo<BarButtonItem>(frm, "btn_anexos").PerformClick();
+                    Pulsar(frm, "barButtonItem2");
+                    Pulsar(frm, "btn_anexos");
                 }
                 Assert.Equal(new[] { "¿Seguro?", "¡Listo!", "Primero debe seleccionar al menos un producto a exportar e ingresar la cantidad del mismo." }, _mensajes);
                 Assert.Null(_insumos);
@@ -228,7 +234,7 @@ namespace GestionStockTemporales.Tests
                 Assert.Equal("26001EC01000001A", vista.GetRowCellValue(0, "Expo"));
 
                 using (Responder())
-                    Campo<BarButtonItem>(frm, "btn_confirmarExportacion").PerformClick();
+                    Pulsar(frm, "btn_confirmarExportacion");
                 Assert.Equal("¿Confirma la descarga de la exportación 26001EC01000001A?", Assert.Single(_mensajes));
                 Insumo insumo = Assert.Single(_insumos);
                 Assert.Equal(new object[] { "INS1", "PROD1", "RET", "26001EC01000001A", 120m, 30m },
@@ -252,7 +258,7 @@ namespace GestionStockTemporales.Tests
                 Ventanas.Esperar(() => vista.RowCount == 1);
                 using (Responder())
                 {
-                    Campo<BarButtonItem>(frm, "btn_DescargarConCancelaciones").PerformClick();
+                    Pulsar(frm, "btn_DescargarConCancelaciones");
                     Ventanas.Esperar(() => frm.IsDisposed);
                 }
             }

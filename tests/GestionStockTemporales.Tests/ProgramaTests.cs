@@ -31,11 +31,10 @@ namespace GestionStockTemporales.Tests
                 Ventanas.Esperar(() => ((System.Data.DataTable)grid.DataSource).Rows.Count == 1);
                 Assert.Equal("26001IT14000001A", ((System.Data.DataTable)grid.DataSource).Rows[0]["DESPACHO"]);
 
-                using (Ventanas v = new Ventanas(f => f is frmVerExportaciones ? DialogResult.Cancel : (DialogResult?)null))
-                {
+                Form abierta = null;
+                using (new Ventanas(f => { abierta = f; return DialogResult.Cancel; }))
                     Campo<DevExpress.XtraEditors.SimpleButton>(frm, "btn_Exportaciones").PerformClick();
-                    Assert.Contains(v.Textos, t => t.StartsWith("Exportaciones") || t.Length > 0);
-                }
+                Assert.IsType<frmVerExportaciones>(abierta);
             }
         }
     }
