@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
@@ -36,7 +35,7 @@ namespace DevExpress.XtraBars
 
         public int Id { get; set; }
         public string Name { get; set; }
-        public int ImageIndex { get; set; } = -1;
+        public int ImageIndex { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         internal RibbonControl Ribbon { get; set; }
 
@@ -205,8 +204,6 @@ namespace DevExpress.XtraBars.Ribbon
                 ToolStripButton button = new ToolStripButton(item.Caption);
                 button.Name = item.Name;
                 button.Enabled = item.Enabled;
-                Image image = ImageOf(item);
-                if (image != null) button.Image = image;
                 button.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                 button.Font = Font;
                 button.BackColor = Color.FromArgb(225, 236, 250);
@@ -256,12 +253,6 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 base.ScaleControl(new SizeF(ScaleWithForm ? factor.Width : 1f, factor.Height), specified);
             }
-        }
-
-        private Image ImageOf(BarItem item)
-        {
-            ImageCollection images = Images as ImageCollection;
-            return images != null ? images.Images[item.ImageIndex] : null;
         }
 
         protected override void OnHandleCreated(EventArgs e)

@@ -1,7 +1,6 @@
 // Stand-in for the DevExpress WinForms controls, built on Windows Forms: appearances, text options,
 // the image collection used by the ribbons, and the summary kinds of the grid footer.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -46,20 +45,10 @@ namespace DevExpress.Utils
     [Serializable]
     public class ImageCollectionStreamer { }
 
-    /// <summary>The images of an ImageCollection, with names given by index.</summary>
+    /// <summary>The images of an ImageCollection: the forms' resources hold none, so only their names are set.</summary>
     public class ImageCollectionImages
     {
-        private readonly List<Image> images = new List<Image>();
-        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
-
-        /// <summary>The image at index, or null when the collection has none there.</summary>
-        internal Image this[int index]
-        {
-            get { return index >= 0 && index < images.Count ? images[index] : null; }
-        }
-
-        /// <summary>Names the image at index; works also when the collection holds no image there.</summary>
-        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public void SetKeyName(int index, string name) { }
     }
 
     public class ImageCollection : Component, ISupportInitialize
