@@ -118,6 +118,7 @@ namespace GestionStockTemporales
 
             frmVerDescarga _frm = new frmVerDescarga(this._listInsumosNecesarios, this._listProductosParaExportar, provisorioSintia);
             _frm.ShowDialog();
+            _frm.Dispose();
         }
 
         /// <summary>
@@ -182,6 +183,7 @@ namespace GestionStockTemporales
 
             frmVerDescarga _frm = new frmVerDescarga(this._listInsumosNecesarios, this._listProductosParaExportar, provisorioSintia);
             _frm.ShowDialog();
+            _frm.Dispose();
         }
     }
 }

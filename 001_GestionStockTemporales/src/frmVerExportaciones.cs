@@ -129,7 +129,6 @@ namespace GestionStockTemporales
         private void btn_confirmarExportacion_ItemClick(object sender, ItemClickEventArgs e)
         {
             procesarExportacion();
-            this.Close();
         }
 
         private string getSelectedTag()
@@ -162,9 +161,8 @@ namespace GestionStockTemporales
                     // lies in GestorDeDescarga.
                     GestorDeDescarga gd = new GestorDeDescarga("RET", SqlFactoryDA.getExportacionesDA().getProductosByExportacion(this.getSelectedTag()),false);
                     gd.SincronizarProductosConInsumosNecesarios();
-                    // Closes the form after a confirmed deduction. The Confirm button handler
-                    // closes it again afterwards, so that handler closes the form even when the
-                    // user answers No or has no row selected.
+                    // Closes the form after a confirmed deduction only; after No, or with no row
+                    // selected, the form stays open.
                     this.Close();
                 }
                 else
@@ -255,9 +253,9 @@ namespace GestionStockTemporales
         {
             this.SetIndeterminado(true);
             this.SetVisible(true);
-            // The selected tag is read inside the worker thread, where it reads the grid's focused
-            // row off the UI thread.
-            this._listStock = await Task.Run(() => SqlFactoryDA.getStockDA().getSolapaCancelacionesAndStock_ByExpo(getSelectedTag()));
+            // The selected tag is read on the UI thread; only the query runs on the worker thread.
+            string tag = getSelectedTag();
+            this._listStock = await Task.Run(() => SqlFactoryDA.getStockDA().getSolapaCancelacionesAndStock_ByExpo(tag));
             this.SetVisible(false);
         }
 

@@ -295,6 +295,8 @@ sealed class Session
         {
             if (bound.TryGetValue(word, out var pn)) return pn;
             if (!given.TryGetValue(word, out var p)) return null;
+            // As SQL Server: a declared parameter of the statement has no default to fall back on.
+            if (p.Default) throw new ArgumentException($"The parameterized query expects the parameter '{p.Name}', which was not supplied.");
             pn = "@p" + bound.Count;
             cmd.Parameters.AddWithValue(pn, p.Value ?? DBNull.Value);
             return bound[word] = pn;
@@ -307,8 +309,8 @@ sealed class Session
 
     /// <summary>
     /// A stored procedure by name: the caller's parameters matched to the procedure's by name,
-    /// the missing ones as NULL; OUT and INOUT values go back as return values, and an OUT
-    /// parameter named RETURN_VALUE as the return status.
+    /// the missing ones as NULL, one sent with no value refused; OUT and INOUT values go back as
+    /// return values, and an OUT parameter named RETURN_VALUE as the return status.
     /// </summary>
     void CallProcedure(string name, List<Param> ps)
     {
@@ -333,6 +335,8 @@ sealed class Session
         for (int i = 0; i < formal.Count; i++)
         {
             given.TryGetValue(formal[i].Name, out var p);
+            // As SQL Server for a parameter declared without a default: a value is required.
+            if (p != null && p.Default && !p.Out) throw new ArgumentException($"Procedure or function '{proc}' expects parameter '{p.Name}', which was not supplied.");
             cmd.Parameters.AddWithValue("@p" + i, p?.Value ?? DBNull.Value);
             if (formal[i].Mode.Equals("IN", StringComparison.OrdinalIgnoreCase)) { args.Add("@p" + i); continue; }
             string v = "@__out" + i;

@@ -276,6 +276,8 @@ sealed class Param
 
     public string Name;
     public bool Out;
+    /// <summary>Sent with no value (the client's null), asking for the parameter's default.</summary>
+    public bool Default;
     public object Value;
     public Col OutType;
 
@@ -284,7 +286,9 @@ sealed class Param
     public static Param Read(Rd r)
     {
         var p = new Param { Name = r.BVarChar() };
-        p.Out = (r.U8() & 1) != 0;
+        byte status = r.U8();
+        p.Out = (status & 1) != 0;
+        p.Default = (status & 2) != 0;
         byte t = r.U8();
         byte scale = 0, prec = 0;
         int max = 0;

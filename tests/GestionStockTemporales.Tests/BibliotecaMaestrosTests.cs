@@ -58,7 +58,9 @@ namespace GestionStockTemporales.Tests
         public void PerfilesSeAltanModificanLeenYBorran()
         {
             PerfilesDA da = SqlFactoryDA.getPerfilesDA();
-            da.InsertPerfil(new Perfiles { empresa = "ACME", descripcion = "Acme SA", RutaLogo = "logo.png", CUIT = "30-1" });
+            // A profile with no logo.
+            da.InsertPerfil(new Perfiles { empresa = "ACME", descripcion = "Acme SA", RutaLogo = null, CUIT = "30-1" });
+            Assert.Equal("Acme SA", da.loadByID("ACME").descripcion);
             da.UpdatePerfil(new Perfiles { empresa = "ACME", descripcion = "Acme SRL", RutaLogo = "logo2.png", CUIT = "30-2" });
 
             Perfiles p = da.loadByID("ACME");
@@ -181,6 +183,7 @@ namespace GestionStockTemporales.Tests
             Assert.Equal("EXP-C2", grilla[0].Expediente);
             Assert.Equal("C1-I2", Assert.Single(da.LoadGrillaMain("I2", null, null, null, null)).Codigo_de_relacion);
             Assert.Equal("C2", Assert.Single(da.LoadGrillaMain(null, null, new DateTime(2024, 3, 1), null, null)).CTIT1);
+            Assert.Equal(3, da.LoadGrillaMain(null, null, DateTime.MinValue, null, null).Count);
             Assert.Equal(2, da.LoadGrillaMain(null, null, null, null, "C1").Count);
 
             // The discharge takes the product's latest CTIT, with the input per unit of product.

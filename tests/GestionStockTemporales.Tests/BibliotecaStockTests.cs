@@ -71,12 +71,14 @@ namespace GestionStockTemporales.Tests
             Assert.Equal(70m, fila.Disponible_item_stock);
             Assert.False(da.VerificarSiExisteElCodigoDeIdentificacionExcel(Expo));
 
-            // One expired import met by the discharge: a copy of each row, marked VENCIDO.
-            Assert.True(da.SaveStock(filas, new List<Stock> { new Stock() }));
+            // A row without release date is saved as well; an expired import met by the discharge
+            // is stored once, with its own data, marked VENCIDO.
+            filas[0].Fecha_liberado = null;
+            Assert.True(da.SaveStock(filas, new List<Stock> { new Stock { Despacho = Dit2, Numero_de_item = "1", Numero_de_subitem = "-", Fecha_de_oficializacion = Hoy.AddDays(-400) } }));
 
             Assert.True(da.VerificarSiExisteElCodigoDeIdentificacionExcel(Expo));
             Assert.Equal(1, Contar("SELECT COUNT(*) FROM CTIT_STOCK_TEMPORALES WHERE EC_EXPO = @p0 AND VENCIDO = 0 AND CANTIDAD_EXPO = 30", Expo));
-            Assert.Equal(1, Contar("SELECT COUNT(*) FROM CTIT_STOCK_TEMPORALES WHERE EC_EXPO = @p0 AND VENCIDO = 1", Expo));
+            Assert.Equal(Dit2, Fila(BaseDeDatos.Consultar("SELECT IDN_DESPACHO FROM CTIT_STOCK_TEMPORALES WHERE VENCIDO = 1"))[0]);
             Assert.Equal(70m, Disponible(Dit1, "1"));
             Assert.Empty(da.getSolapaCancelacionesAndStock_ByExpo(Expo));
         }
@@ -182,7 +184,8 @@ namespace GestionStockTemporales.Tests
             Assert.Empty(da.getDITS_canceladas().Rows);
             Assert.Equal(100m, Disponible(Dit1, "1"));
 
-            Assert.True(da.asignar_cancelacion_dit(Dit1, "NAC1", Hoy, new List<Cancelaciones> { linea }));
+            // A cancellation with no official date yet.
+            Assert.True(da.asignar_cancelacion_dit(Dit1, "NAC1", null, new List<Cancelaciones> { linea }));
             Assert.Equal("NAC1", Fila(da.getDITS_canceladas())["CANCELACION"]);
             Assert.Empty(da.getSaldosDisponiblesByDIT(Dit1));
             Assert.Equal(Dit2, Fila(da.getDITS_para_asignar_cancelacion())["DIT"]);
@@ -217,7 +220,9 @@ namespace GestionStockTemporales.Tests
             Descargado(Dit1, "1", "-", "INS1", Expo, 10, "C1", Hoy);
             Descargado(Dit1, "2", "-", "INS2", Expo, 20, "C1", Hoy);
             var da = SqlFactoryDA.getPresentacionesDA();
-            Presentaciones terminada = Assert.Single(da.getPresentacionesPorImprimir(new Perfiles()));
+            Perfiles empresa = new Perfiles { CUIT = "30111111118" };
+            Assert.Empty(da.getPresentacionesPorImprimir(new Perfiles { CUIT = "30999999990" }));
+            Presentaciones terminada = Assert.Single(da.getPresentacionesPorImprimir(empresa));
             Assert.Equal(Dit1, terminada.Despacho);
             Assert.Equal(30m, terminada.Cantidad);
 
@@ -226,9 +231,9 @@ namespace GestionStockTemporales.Tests
                 da.getImportacionLineas(Dit1).Select(l => l.Despacho + "/" + l.Item + "/" + l.Cantidad.ToString("0.##")));
 
             Assert.True(da.UpdateImpresionAnexoAllPresentaciones(Dit1, "1", "-"));
-            Assert.Single(da.getPresentacionesPorImprimir(new Perfiles()));
+            Assert.Single(da.getPresentacionesPorImprimir(empresa));
             Assert.True(da.UpdateImpresionAnexoAllPresentaciones(Dit1, "2", "-"));
-            Assert.Empty(da.getPresentacionesPorImprimir(new Perfiles()));
+            Assert.Empty(da.getPresentacionesPorImprimir(empresa));
         }
 
         [Fact]

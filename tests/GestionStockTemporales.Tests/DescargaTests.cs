@@ -72,7 +72,7 @@ namespace GestionStockTemporales.Tests
         static void Escenario()
         {
             Dit(D_LEJANA, "1", "-", "INS1", 100, 300);
-            Dit(D_CERCANA, "1", "-", "INS1", 100, 100);
+            Dit(D_CERCANA, "1", "-", "INS1", 100, 30);
             Dit(D_VENCIDA, "1", "-", "INS1", 100, -200, -10);
             Dit(D_SIN_PRORROGA, "1", "-", "INS1", 100, -10);
             Dit(D_SIN_LIBERAR, "1", "-", "INS1", 100, 200, null, false);
@@ -211,6 +211,8 @@ namespace GestionStockTemporales.Tests
             using (frmVerDescarga frm = Procesar(false, Necesidad("INS1", 30)))
             {
                 BaseDeDatos.Ejecutar("UPDATE DIT_TEMPORALES SET CANTIDAD_ITEM = @p1 WHERE IDN_DESPACHO = @p0", D_CERCANA, cantidadDit);
+                // Checking twice reports each invalid row once.
+                Clic(frm, "controlarConAFIPToolStripMenuItem");
                 Clic(frm, "controlarConAFIPToolStripMenuItem");
                 Assert.Contains(mensaje, mensajes);
                 Clic(frm, "reporteDeInvalidasToolStripMenuItem");
@@ -285,8 +287,9 @@ namespace GestionStockTemporales.Tests
             Dit("26001IT01000006F", "1", "-", "INS2", 50, 150);
             Dit("26001IT01000007G", "1", "-", "INS2", 40, 150);
             using (new Ventanas(Responder))
-            using (frmVerDescarga frm = Procesar(false, Necesidad("INS1", 30), Necesidad("INS2", 30)))
-                Assert.Equal(new[] { "INS1 " + D_CERCANA + " 30", "INS2 26001IT01000007G 30" },
+            // The INS2 need equals the smaller balance: it is covered there, with no further row.
+            using (frmVerDescarga frm = Procesar(false, Necesidad("INS1", 30), Necesidad("INS2", 40)))
+                Assert.Equal(new[] { "INS1 " + D_CERCANA + " 30", "INS2 26001IT01000007G 40" },
                     Descarga(frm).Select(s => s.Codigo_de_insumo + " " + s.Despacho + " " + s.Cantidad_expo.ToString("0.#####")));
         }
 
@@ -329,9 +332,12 @@ namespace GestionStockTemporales.Tests
             using (frmVerDescarga frm = Procesar(true, Necesidad("INS1", 20), Necesidad("INS1", 10, "PROD2")))
             {
                 Assert.Equal(2, Descarga(frm).Count);
-                var unificada = (List<StockE>)typeof(frmVerDescarga).GetMethod("UnificarRegistrosByFormatoMaria", Priv).Invoke(frm, null);
-                StockE fila = Assert.Single(unificada);
+                // As a second transfer after a failed one: the same figures, the discharge unchanged.
+                MethodInfo unificar = typeof(frmVerDescarga).GetMethod("UnificarRegistrosByFormatoMaria", Priv);
+                unificar.Invoke(frm, null);
+                StockE fila = Assert.Single((List<StockE>)unificar.Invoke(frm, null));
                 Assert.Equal(new[] { 30.6m, 60m }, new[] { fila.Cantidad_expo, fila.Valor_cif_Utilizado });
+                Assert.Equal(2, Descarga(frm).Count);
             }
         }
     }

@@ -170,8 +170,6 @@ namespace GestionStockTemporales.Tests
                         return null;
                     }))
                         Pulsar(frm, "btn_EXPORTAR");
-                    // As after a choice from the list, the combo's text stands selected when closing.
-                    Campo<ComboBoxEdit>(frm, "cboCatalogos").SelectAll();
                     frm.Close();
                 }
                 DataTable hoja = new Excel2DataSet(archivo).getDataSet().Tables[0];
@@ -191,6 +189,23 @@ namespace GestionStockTemporales.Tests
             finally
             {
                 File.Delete(archivo);
+            }
+        }
+
+        [Fact]
+        public void GenerarOperacionBuscarSinCatalogoElegidoNoCargaArticulos()
+        {
+            Catalogos();
+            using (frmGenerarOperacion frm = new frmGenerarOperacion())
+            {
+                frm.Show();
+                Campo<ComboBoxEdit>(frm, "cboCatalogos").Text = "";
+                Campo<Button>(frm, "cmdBuscar").PerformClick();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo<ComboBoxEdit>(frm, "cboCatalogos"), new object[] { new KeyEventArgs(Keys.Return) });
+                GridView vista = Campo<GridView>(frm, "gridViewArticulos");
+                Ventanas.Esperar(() => vista.Columns["Idarticulo"] != null);
+                Assert.Equal(0, vista.RowCount);
+                Assert.True(frm.Visible);
             }
         }
 

@@ -24,7 +24,7 @@ namespace GestionStockTemporales.Operacion
         private void frmGenerarOperacion_Load(object sender, EventArgs e)
         {
             loadCatalogos();
-            cboCatalogos.SelectedText = Utils.ReadAppConfig("CatalogoPorDefecto");
+            cboCatalogos.Text = Utils.ReadAppConfig("CatalogoPorDefecto");
         }
 
         #endregion constructor
@@ -107,9 +107,9 @@ namespace GestionStockTemporales.Operacion
 
             try
             {
-                // The marquee style is set, but the bar is never made visible here, and on failure
-                // neither the style nor the visibility is reset.
+                // The bar shows while the articles load and is hidden again on success or failure.
                 SetIndeterminado(true);
+                SetVisible(true);
                 // The query runs on a pool thread so the UI stays responsive. The await returns to
                 // the UI thread, so the grid can be bound directly afterwards.
                 list = await Task<List<Producto>>.Run(() => { return GestionStockTemporalesDA.SqlFactoryDA.getCatarticulosDA().getAllArticulosByID(catalogo); });
@@ -125,6 +125,7 @@ namespace GestionStockTemporales.Operacion
             }
             catch (Exception error)
             {
+                SetVisible(false);
                 MessageBox.Show("Hubo un error al cargar los articulos del catalogo", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 Utils.setError(error, "Error en catarticulosDA - getAllArticulosByID");
             }
@@ -278,9 +279,8 @@ namespace GestionStockTemporales.Operacion
 
         private string getSelectedItem()
         {
-            // Throws NullReferenceException when no catalogue is chosen, because SelectedItem is
-            // null.
-            return cboCatalogos.SelectedItem.ToString();
+            // With no catalogue chosen this is empty, and the search finds no articles.
+            return Convert.ToString(cboCatalogos.SelectedItem);
         }
 
         private void btn_procesarArticulos_Click(object sender, EventArgs e)
@@ -292,9 +292,9 @@ namespace GestionStockTemporales.Operacion
 
             // The value is saved only when it is non-empty, so closing with an empty box keeps the
             // previously stored default.
-            if (!string.IsNullOrEmpty(cboCatalogos.SelectedText))
+            if (!string.IsNullOrEmpty(cboCatalogos.Text))
             {
-                Utils.guardarAppConfig("CatalogoPorDefecto", cboCatalogos.SelectedText);
+                Utils.guardarAppConfig("CatalogoPorDefecto", cboCatalogos.Text);
             }
 
         }
@@ -304,9 +304,7 @@ namespace GestionStockTemporales.Operacion
             switch (e.KeyCode)
             {
                 case Keys.Return:
-                    // Same lookup as getSelectedItem, so Enter with no catalogue chosen also
-                    // throws.
-                    await loadArticulosByCatalogo(cboCatalogos.SelectedItem.ToString());
+                    await loadArticulosByCatalogo(getSelectedItem());
                     break;
             }
         }

@@ -131,22 +131,22 @@ namespace GestionStockTemporales.Stock
         private List<GestionStockTemporalesDA.Entidades.Stock> UnificarRegistrosByFormatoMaria()
         {
             // Cantidad Despachada
-            foreach (GestionStockTemporalesDA.Entidades.Stock elem in _listDescargaEnStock)
+            // The combined figures go on copies, so the discharge itself stays as processed and a
+            // second transfer or a later save sees the same rows.
+            List<GestionStockTemporalesDA.Entidades.Stock> unificados = _listDescargaEnStock.Select(x => x.Clone()).ToList();
+            foreach (GestionStockTemporalesDA.Entidades.Stock elem in unificados)
             {
                 // Each row gets the combined quantity and CIF of every row with the same
                 // declaration, item, subitem and input code. The later grouping keeps only one of
                 // those rows.
                 elem.Cantidad_expo = this.SumaCantidadDescargada(elem.Despacho, elem.Numero_de_item, elem.Numero_de_subitem, elem.Codigo_de_insumo);
-                // The sums read Cantidad_expo and Valor_cif_Utilizado from the list being updated
-                // in this loop. Rows already updated earlier in the loop add their combined values
-                // into the sums for later rows.
+                // The sums read the discharge rows, which this loop leaves unchanged.
                 elem.Valor_cif_Utilizado = this.SumaValorCif(elem.Despacho, elem.Numero_de_item, elem.Numero_de_subitem, elem.Codigo_de_insumo);
             }
 
             // Grouping leaves out the input code. When two inputs share the same declaration, item
             // and subitem, only the first input's row is sent.
-            _listDescargaEnStock = _listDescargaEnStock.GroupBy(x => new { x.Despacho, x.Numero_de_item, x.Numero_de_subitem }).Select(y => y.First()).ToList();
-            return _listDescargaEnStock;
+            return unificados.GroupBy(x => new { x.Despacho, x.Numero_de_item, x.Numero_de_subitem }).Select(y => y.First()).ToList();
         }
 
 
@@ -639,8 +639,8 @@ namespace GestionStockTemporales.Stock
                                 GestionStockTemporalesDA.Entidades.Vencimientos vto = new GestionStockTemporalesDA.Entidades.Vencimientos();
                                 // Fecha_vencimiento must have a value for any row that reaches
                                 // this point. The declaration is listed when its base due date is
-                                // more than 60 days away and no extension was requested.
-                                if (elemstock.Fecha_vencimiento.Value.AddDays(-60) > DateTime.Now && !elemstock.Prorroga_solicitada)
+                                // 60 days away or less and no extension was requested.
+                                if (elemstock.Fecha_vencimiento.Value.AddDays(-60) <= DateTime.Now && !elemstock.Prorroga_solicitada)
                                 {
                                     vto.Despacho = stock.Despacho;
                                     vto.NroSigea = stock.Nro_Sigea;
@@ -653,9 +653,9 @@ namespace GestionStockTemporales.Stock
                                 // Verifico que tenga prorroga cargada y aun tenga vida
                                 if (elemstock.Fecha_vencimiento_prorroga != null)
                                 {
-                                    // A row with an extension date more than 60 days ahead is also
+                                    // A row with an extension date 60 days ahead or less is also
                                     // listed, now with the extension fields filled in.
-                                    if (elemstock.Fecha_vencimiento_prorroga.Value.AddDays(-60) > DateTime.Now)
+                                    if (elemstock.Fecha_vencimiento_prorroga.Value.AddDays(-60) <= DateTime.Now)
                                     {
                                         vto.Despacho = stock.Despacho;
                                         vto.NroSigea = stock.Nro_Sigea;
@@ -697,11 +697,9 @@ namespace GestionStockTemporales.Stock
                                     decimal valorCifPerdida = 0;
                                     
 
-                                    // The test is strictly greater than zero. When the balance
-                                    // equals the need exactly, the else branch runs: the whole
-                                    // balance is taken, the need drops to 0, and the need is not
-                                    // marked as processed.
-                                    if (elemstock.Disponible_item_stock - insumo.Cantidad_insumo > 0)
+                                    // A balance equal to the need also covers it: the balance
+                                    // drops to 0 and the need is marked as processed.
+                                    if (elemstock.Disponible_item_stock - insumo.Cantidad_insumo >= 0)
                                     {
                                         // This branch covers the need in full. With a balance of
                                         // 100 and a need of 30, the new balance is 70, 30 is
@@ -730,12 +728,10 @@ namespace GestionStockTemporales.Stock
                                         cantidadperdidas = Math.Round(elemstock.Disponible_item_stock * insumo.Cantidad_perdidas,5);
                                         unidadresiduos = elemstock.Disponible_item_stock - cantidadmerma;
                                         unidadperdidastotal = elemstock.Disponible_item_stock - cantidadperdidas;
-                                        // The discharged total adds the balance twice: once as
-                                        // residue plus waste, and once as loss total plus loss.
-                                        // For example, a balance of 100 with waste of 2 and loss
-                                        // of 1 gives 98 + 2 + 99 + 1, which is 200 on top of what
-                                        // was already discharged.
-                                        cantidaddescargaenitem = elemstock.Cantidad_descargada_item_stock + unidadresiduos + cantidadmerma + unidadperdidastotal + cantidadperdidas;
+                                        // The whole balance is added to what the item has
+                                        // discharged: residue plus waste. For example, a balance
+                                        // of 100 with waste of 2 gives 98 + 2.
+                                        cantidaddescargaenitem = elemstock.Cantidad_descargada_item_stock + unidadresiduos + cantidadmerma;
                                         valorCifMerma = Math.Round(elemstock.Valor_cif_unitario * cantidadmerma, 5);
                                         valorCifPerdida = Math.Round(elemstock.Valor_cif_unitario * cantidadperdidas, 5);
                                         cantidadrestanteinsumo = elemstock.Disponible_item_stock;
@@ -799,16 +795,12 @@ namespace GestionStockTemporales.Stock
                                     {
                                        stock.VTOAnexo = stock.Ec_fecha_oficializacion == null ? (DateTime?)null : stock.Ec_fecha_oficializacion.Value.AddDays(360);
                                     }
-                                    // The new row is added here. When the subitem branch below
-                                    // also runs for this row, the same object is added a second
-                                    // time, and its quantity and CIF fields are overwritten by the
-                                    // subitem figures.
+                                    // The new row is added here, once: a row drawn at item level
+                                    // is not drawn again at subitem level.
                                     _listDescargaEnStock.Add(stock);
                                 }
-                                // This test runs separately from the item test. It reads
-                                // insumo.Cantidad_insumo after the item branch has already lowered
-                                // it.
-                                if (elemstock.Disponible_subitem_stock > 0) // Me fijo si el subitem no esta agotado, si no lo esta resto todo
+                                // The subitem balance is used only when the item has none left.
+                                else if (elemstock.Disponible_subitem_stock > 0) // Me fijo si el subitem no esta agotado, si no lo esta resto todo
                                 {
                                     // cifTotalItem is recalculated here from the original subitem
                                     // quantity.
@@ -826,10 +818,10 @@ namespace GestionStockTemporales.Stock
                                     decimal valorCifMerma = 0;
                                     decimal valorCifPerdida = 0;
                     
-                                    // Same rule as for the item: a strictly greater balance covers
-                                    // the need and marks it processed, while an equal or smaller
-                                    // balance is used up in full.
-                                    if (elemstock.Disponible_subitem_stock - insumo.Cantidad_insumo > 0) // si me alcanza para cubrir todo lo que necesito lo descargo del subitem
+                                    // Same rule as for the item: an equal or greater balance covers
+                                    // the need and marks it processed, while a smaller balance is
+                                    // used up in full.
+                                    if (elemstock.Disponible_subitem_stock - insumo.Cantidad_insumo >= 0) // si me alcanza para cubrir todo lo que necesito lo descargo del subitem
                                     {
                                         nuevacantidaditem = elemstock.Disponible_subitem_stock - insumo.Cantidad_insumo;
                                         cantidaddescargaenitem = elemstock.Cantidad_descargada_subitem_stock + insumo.Cantidad_insumo;
@@ -1390,6 +1382,8 @@ namespace GestionStockTemporales.Stock
                 listNroDit = _listDescargaEnStock.GroupBy(x => new { x.Despacho })
                     .Select(y => y.First()).ToList();
                 List<Saldo> lstAFIP = SqlFactoryDA.getStockDA().getAllInsumosFromAllDataBase(listNroDit);
+                // Each check reports only what it finds itself.
+                _listResultadoIncorrectas.Clear();
                 foreach(GestionStockTemporalesDA.Entidades.Stock elem in _listDescargaEnStock)
                 {
                     foreach (Saldo sld in lstAFIP)
@@ -1401,8 +1395,6 @@ namespace GestionStockTemporales.Stock
                             // never flagged.
                             if (elem.Cantidad_expo > sld.Saldo1)
                             {
-                                // Results are added on each check and the list is not cleared, so
-                                // checking twice reports the same row twice.
                                 _listResultadoIncorrectas.Add(elem);
                             }
                         }

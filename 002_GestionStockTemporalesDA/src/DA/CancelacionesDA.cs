@@ -108,8 +108,8 @@ namespace GestionStockTemporalesDA.DA
                         cm.CommandType = CommandType.StoredProcedure;
                         cm.Parameters.AddWithValue("@dit", dit);
                         cm.Parameters.AddWithValue("@cancelacion", cancelacion);
-                        // Passing a null date depends on how AddWithValue handles null.
-                        cm.Parameters.AddWithValue("@fecha_oficializacion_cancelacion", fecha_oficializacion_cancelacion);
+                        // A missing date is sent as NULL.
+                        cm.Parameters.AddWithValue("@fecha_oficializacion_cancelacion", (object)fecha_oficializacion_cancelacion ?? DBNull.Value);
                         cm.CommandText = "sp_asignar_cancelacion_dit";
                         cm.ExecuteNonQuery();
                     }
@@ -133,7 +133,7 @@ namespace GestionStockTemporalesDA.DA
                             cm2.Parameters.AddWithValue("@Disponible_subitem", cancelacion1.Disponible_subitem);
                             cm2.Parameters.AddWithValue("@Expo", cancelacion1.Expo);
                             cm2.Parameters.AddWithValue("@Cantidad_expo", cancelacion1.Cantidad_expo);
-                            cm2.Parameters.AddWithValue("@Ec_fecha_oficializacion", cancelacion1.Ec_fecha_oficializacion);
+                            cm2.Parameters.AddWithValue("@Ec_fecha_oficializacion", (object)cancelacion1.Ec_fecha_oficializacion ?? DBNull.Value);
                             cm2.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_ITEM_STOCK", cancelacion1.Cantidad_descargada_item);
                             cm2.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_SUBITEM_STOCK", cancelacion1.Cantidad_descargada_subitem);
                             cm2.Parameters.AddWithValue("@Insumo", cancelacion1.Insumo);

@@ -338,10 +338,9 @@ namespace GestionStockTemporalesDA.DA
         /// </summary>
         public List<Ctit> LoadGrillaMain(string codigo_insumo, string codigo_producto, DateTime? fecha_alta, string Codigo_relacion, string CTIT)
         {
-            // This compares culture-formatted text, so it matches DateTime.MinValue only under a
-            // culture that renders it exactly this way. On a match, the empty date becomes 1 Jan
-            // 2001 before the null check below.
-            if (fecha_alta.ToString() == "01/01/0001 0:00:00")
+            // An empty date (DateTime.MinValue, whatever the culture) becomes 1 Jan 2001 before
+            // the null check below.
+            if (fecha_alta == DateTime.MinValue)
             {
                 fecha_alta = Convert.ToDateTime("01/01/2001 0:00:00");
             }

@@ -40,12 +40,12 @@ namespace GestionStockTemporalesDA.DA
                         comm.Parameters.Add("@SUSCRIPTOR", SqlDbType.NVarChar);
                         comm.Parameters.Add("@imagen", SqlDbType.NVarChar);
                         comm.Parameters.Add("@CUIT", SqlDbType.NVarChar);
-                        // SqlClient rejects a null Value, so a null field here makes the insert
-                        // fail; DBNull.Value is needed to store NULL.
-                        comm.Parameters["@EMPRESA"].Value = perfil.empresa;
-                        comm.Parameters["@SUSCRIPTOR"].Value = perfil.descripcion;
-                        comm.Parameters["@imagen"].Value = perfil.RutaLogo;
-                        comm.Parameters["@CUIT"].Value = perfil.CUIT;
+                        // SqlClient rejects a null Value, so a null field is stored as NULL
+                        // through DBNull.Value.
+                        comm.Parameters["@EMPRESA"].Value = (object)perfil.empresa ?? DBNull.Value;
+                        comm.Parameters["@SUSCRIPTOR"].Value = (object)perfil.descripcion ?? DBNull.Value;
+                        comm.Parameters["@imagen"].Value = (object)perfil.RutaLogo ?? DBNull.Value;
+                        comm.Parameters["@CUIT"].Value = (object)perfil.CUIT ?? DBNull.Value;
                         comm.ExecuteNonQuery();
                     }
                 }
@@ -70,10 +70,10 @@ namespace GestionStockTemporalesDA.DA
                         comm.Connection = conn;
                         comm.CommandText = "UPDATE PERFILES_REPOSTOCK SET SUSCRIPTOR=@SUSCRIPTOR,imagen=@IMAGEN,CUIT=@CUIT WHERE EMPRESA=@EMPRESA";
                         comm.CommandType = CommandType.Text;
-                        comm.Parameters.AddWithValue("@EMPRESA", perfil.empresa);
-                        comm.Parameters.AddWithValue("@SUSCRIPTOR", perfil.descripcion);
-                        comm.Parameters.AddWithValue("@imagen", perfil.RutaLogo);
-                        comm.Parameters.AddWithValue("@CUIT", perfil.CUIT);
+                        comm.Parameters.AddWithValue("@EMPRESA", (object)perfil.empresa ?? DBNull.Value);
+                        comm.Parameters.AddWithValue("@SUSCRIPTOR", (object)perfil.descripcion ?? DBNull.Value);
+                        comm.Parameters.AddWithValue("@imagen", (object)perfil.RutaLogo ?? DBNull.Value);
+                        comm.Parameters.AddWithValue("@CUIT", (object)perfil.CUIT ?? DBNull.Value);
                         // Opening after the command is built is equivalent to opening first; only
                         // ExecuteNonQuery needs the open connection.
                         conn.Open();

@@ -111,11 +111,10 @@ namespace GestionStockTemporalesDA.DA
                         cnn.Open();
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.Text;
-                        // The command text has no placeholder, so this parameter is sent but does
-                        // not filter the view, and every company's rows come back.
+                        // Only the rows of the given company's CUIT come back.
                         cmd.Parameters.AddWithValue("@CUIT_IMPO_EXPO", empresa.CUIT);
                         cmd.CommandTimeout = 90;
-                        cmd.CommandText = "select * from V_presentaciones_Temporales";
+                        cmd.CommandText = "select * from V_presentaciones_Temporales where CUIT_IMPO_EXPO = @CUIT_IMPO_EXPO";
 
                         dr = cmd.ExecuteReader();
                         while (dr.Read())

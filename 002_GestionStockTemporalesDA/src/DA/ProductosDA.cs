@@ -168,16 +168,14 @@ namespace GestionStockTemporalesDA.DA
         }
 
         /// <summary>
-        /// ToString is applied before the DBNull check, so the checks on the first three columns
-        /// never skip and a NULL becomes an empty string; valor_fob and idpais_destino are checked
-        /// on the raw value.
+        /// Every column is checked on its raw value, so a NULL leaves the field unset.
         /// </summary>
         private Producto loadProducto(IDataReader dr)
         {
             Producto producto = new Producto();
-            if (!Convert.IsDBNull(dr["codigo"].ToString())) producto.Idarticulo = dr["codigo"].ToString();
-            if (!Convert.IsDBNull(dr["descripcion"].ToString())) producto.Descripcion = dr["descripcion"].ToString();
-            if (!Convert.IsDBNull(dr["ncm"].ToString())) producto.Ncm = dr["ncm"].ToString();
+            if (!Convert.IsDBNull(dr["codigo"])) producto.Idarticulo = dr["codigo"].ToString();
+            if (!Convert.IsDBNull(dr["descripcion"])) producto.Descripcion = dr["descripcion"].ToString();
+            if (!Convert.IsDBNull(dr["ncm"])) producto.Ncm = dr["ncm"].ToString();
             if (!Convert.IsDBNull(dr["valor_fob"])) producto.Valor_fob = Convert.ToDecimal(dr["valor_fob"]);
             if (!Convert.IsDBNull(dr["idpais_destino"])) producto.IdPais = dr["idpais_destino"].ToString();
             

@@ -18,7 +18,7 @@ namespace GestionStockTemporalesDA.DA
 
 
         /// <summary>
-        /// Saves every row of _listStock, plus the rows driven by _listVencidas, in one
+        /// Saves every row of _listStock, plus every row of _listVencidas as expired, in one
         /// transaction, so either all inserts are committed or none are. Returns true after commit
         /// and false after any failure, once the error has been logged and a rollback attempted.
         /// </summary>
@@ -218,9 +218,8 @@ namespace GestionStockTemporalesDA.DA
                             // Every other value here takes its type from AddWithValue inference.
                             SqlParameter parameter = cmd.Parameters.Add("@VALOR_CIF_ORIGINAL", SqlDbType.Decimal);
                             parameter.Value = valor_cif_unitario;
-                            // fecha_liberado is passed as is, with no DBNull substitution like the
-                            // other dates get.
-                            cmd.Parameters.AddWithValue("@FECHA_LIBERADO", fecha_liberado);
+                            // A missing release date is sent as NULL, like the other dates.
+                            cmd.Parameters.AddWithValue("@FECHA_LIBERADO", (object)fecha_liberado ?? DBNull.Value);
                             cmd.Parameters.AddWithValue("@VALOR_CIF_UTILIZADO", valor_cif_utilizado);
                             cmd.Parameters.AddWithValue("@VALOR_CIF_DISPONIBLE", valor_cif_disponible);
                             cmd.Parameters.AddWithValue("@VALOR_CIF_MERMA", valor_cif_merma);
@@ -238,10 +237,10 @@ namespace GestionStockTemporalesDA.DA
                             }
 
                         }
+                    }
 
-                         // This block runs once per _listStock row. Each entry of _listVencidas
-                         // then causes one call to the expired-stock procedure with the current
-                         // row's values.
+                         // Each entry of _listVencidas is stored once, with its own values, by
+                         // the expired-stock procedure.
                          if (_listVencidas.Count != 0)
                         {
                             foreach (Stock s in _listVencidas)
@@ -260,54 +259,47 @@ namespace GestionStockTemporalesDA.DA
                             // CIF value's type.
                             cmd.CommandText = "SP_INSERTAR_STOCK_TEMPORALES_VENCIDO";
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@IDN_DESPACHO", despacho);
-                            cmd.Parameters.AddWithValue("@NUMERO_DE_ITEM", numero_de_item);
-                            cmd.Parameters.AddWithValue("@NRO_SUBITEM", nro_subitem);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_DE_ITEM_ORIGINAL", cantidad_de_item_original);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_ITEM_ORIGINAL", cantidad_descargada_item_original);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_ITEM_STOCK", cantidad_descargada_item_stock);
-                            cmd.Parameters.AddWithValue("@EXISTENCIA_SUBITEM", existencia_subitem);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_SUBITEM_ORIGINAL", cantidad_subitem_original);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_SUBITEM_ORIGINAL", cantidad_descargada_subitem_original);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_SUBITEM_STOCK", cantidad_descargada_subitem_stock);
-                            cmd.Parameters.AddWithValue("@CODIGO_DE_INSUMO", codigo_de_insumo);
-                            cmd.Parameters.AddWithValue("@EC_EXPO", ec_expo);
-                            cmd.Parameters.AddWithValue("@CANTIDAD_EXPO", cantidad_expo);
-                            cmd.Parameters.AddWithValue("@EC_ITEM", ec_item);
-                            cmd.Parameters.AddWithValue("@EC_SUBITEM", ec_subitem);
-                            cmd.Parameters.AddWithValue("@DISPONIBLE_ITEM_ORIGINAL", disponible_item_original);
-                            cmd.Parameters.AddWithValue("@DISPONIBLE_SUBITEM_ORIGINAL", disponible_subitem_original);
-                            cmd.Parameters.AddWithValue("@DISPONIBLE_ITEM_STOCK", disponible_item);
-                            cmd.Parameters.AddWithValue("@DISPONIBLE_SUBITEM_STOCK", disponible_subitem);
-                            cmd.Parameters.AddWithValue("@CODIGO_DE_PRODUCTO", codigo_de_producto);
-                            cmd.Parameters.AddWithValue("@FECHA_DE_DESCARGA", fecha_de_descarga);
-                            cmd.Parameters.AddWithValue("@CTIT", ctit);
+                            cmd.Parameters.AddWithValue("@IDN_DESPACHO", s.Despacho);
+                            cmd.Parameters.AddWithValue("@NUMERO_DE_ITEM", s.Numero_de_item);
+                            cmd.Parameters.AddWithValue("@NRO_SUBITEM", s.Numero_de_subitem);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_DE_ITEM_ORIGINAL", s.Cantidad_de_item_original);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_ITEM_ORIGINAL", s.Cantidad_descargada_item_original);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_ITEM_STOCK", s.Cantidad_descargada_item_stock);
+                            cmd.Parameters.AddWithValue("@EXISTENCIA_SUBITEM", s.Existencia_subitem);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_SUBITEM_ORIGINAL", s.Cantidad_subitem_original);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_SUBITEM_ORIGINAL", s.Cantidad_descargada_subitem_original);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_DESCARGADA_SUBITEM_STOCK", s.Cantidad_descargada_subitem_stock);
+                            cmd.Parameters.AddWithValue("@CODIGO_DE_INSUMO", s.Codigo_de_insumo);
+                            cmd.Parameters.AddWithValue("@EC_EXPO", s.Ec_expo);
+                            cmd.Parameters.AddWithValue("@CANTIDAD_EXPO", s.Cantidad_expo);
+                            cmd.Parameters.AddWithValue("@EC_ITEM", s.Ec_item);
+                            cmd.Parameters.AddWithValue("@EC_SUBITEM", s.Ec_subitem);
+                            cmd.Parameters.AddWithValue("@DISPONIBLE_ITEM_ORIGINAL", s.Disponible_item_original);
+                            cmd.Parameters.AddWithValue("@DISPONIBLE_SUBITEM_ORIGINAL", s.Disponible_subitem_original);
+                            cmd.Parameters.AddWithValue("@DISPONIBLE_ITEM_STOCK", s.Disponible_item_stock);
+                            cmd.Parameters.AddWithValue("@DISPONIBLE_SUBITEM_STOCK", s.Disponible_subitem_stock);
+                            cmd.Parameters.AddWithValue("@CODIGO_DE_PRODUCTO", s.Codigo_de_producto);
+                            cmd.Parameters.AddWithValue("@FECHA_DE_DESCARGA", (object)s.Fecha_de_descarga ?? DBNull.Value);
+                            cmd.Parameters.AddWithValue("@CTIT", s.Ctit);
 
           
                             cmd.Parameters.AddWithValue("@IDENTIFICADOR_PROVEEDOR", "");
                             cmd.Parameters.AddWithValue("@IDENTIFICADOR_TERCERO", "");
                             cmd.Parameters.AddWithValue("@REMITO", "");
-                            if (fecha_de_cumplido == null)
-                            {
-                                cmd.Parameters.AddWithValue("@FECHA_CUMPLIDO", DBNull.Value);
-                            }
-                            else
-                            {
-                                cmd.Parameters.AddWithValue("@FECHA_CUMPLIDO", fecha_de_cumplido);
-                            }
+                            cmd.Parameters.AddWithValue("@FECHA_CUMPLIDO", DBNull.Value);
 
-                            cmd.Parameters.AddWithValue("@FECHA_OFICIALIZACION", fecha_de_oficializacion);
+                            cmd.Parameters.AddWithValue("@FECHA_OFICIALIZACION", s.Fecha_de_oficializacion);
                             cmd.Parameters.AddWithValue("@SIMI", "");
-                            cmd.Parameters.AddWithValue("@COD_ADUANA", cod_aduana);
-                            cmd.Parameters.AddWithValue("@DESTINACION", destinacion);
-                            cmd.Parameters.AddWithValue("@DESCARGA", descarga);
+                            cmd.Parameters.AddWithValue("@COD_ADUANA", s.Aduana);
+                            cmd.Parameters.AddWithValue("@DESTINACION", s.Destinacion);
+                            cmd.Parameters.AddWithValue("@DESCARGA", s.Descarga);
                             cmd.Parameters.AddWithValue("@FECHA_DE_VENCIMIENTO_ANEXO", "");
                             cmd.Parameters.AddWithValue("@OBSERVACIONES", "");
-                            cmd.Parameters.AddWithValue("@Codigo_de_identificacion_excel", codigo_de_identificacion_excel);
+                            cmd.Parameters.AddWithValue("@Codigo_de_identificacion_excel", s.Codigo_de_identificacion_excel);
                            
-                            if (fecha_vencimiento != null)
+                            if (s.Fecha_vencimiento != null)
                             {
-                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO", fecha_vencimiento);
+                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO", s.Fecha_vencimiento);
                             }
                             else
                             {
@@ -316,52 +308,52 @@ namespace GestionStockTemporalesDA.DA
                             cmd.Parameters.AddWithValue("@RAZON_SOCIAL_PROVEEDOR", "");
                             cmd.Parameters.AddWithValue("@CARGAMANUAL", DBNull.Value);
                             cmd.Parameters.AddWithValue("@MONTO_FOB", DBNull.Value);
-                            cmd.Parameters.AddWithValue("@MOTIVO_SUSPENSIVA", motivo_suspensiva);
-                            cmd.Parameters.AddWithValue("@PLAZO_SUSPENSIVA", plazo_suspensiva.ToString());
-                            cmd.Parameters.AddWithValue("@CANTIDAD_MERMA", cantidad_merma);
-                            cmd.Parameters.AddWithValue("@cantidad_residuo", cantidad_residuo);
-                            cmd.Parameters.AddWithValue("@cantidad_perdida", cantidad_perdida);
-                            cmd.Parameters.AddWithValue("@cantidad_sobrante", cantidad_sobrante);
-                            cmd.Parameters.AddWithValue("@Nro_Sigea", nro_sigea);
-                            if (fecha_carga_prorroga != null)
+                            cmd.Parameters.AddWithValue("@MOTIVO_SUSPENSIVA", s.Motivo_suspensiva);
+                            cmd.Parameters.AddWithValue("@PLAZO_SUSPENSIVA", s.Plazo_suspensiva.ToString());
+                            cmd.Parameters.AddWithValue("@CANTIDAD_MERMA", s.Cantidad_merma);
+                            cmd.Parameters.AddWithValue("@cantidad_residuo", s.Cantidad_residuo);
+                            cmd.Parameters.AddWithValue("@cantidad_perdida", s.Cantidad_perdida);
+                            cmd.Parameters.AddWithValue("@cantidad_sobrante", s.Cantidad_sobrante);
+                            cmd.Parameters.AddWithValue("@Nro_Sigea", s.Nro_Sigea);
+                            if (s.Fecha_carga_prorroga != null)
                             {
-                                cmd.Parameters.AddWithValue("@FECHA_CARGA_PRORROGA", fecha_carga_prorroga);
+                                cmd.Parameters.AddWithValue("@FECHA_CARGA_PRORROGA", s.Fecha_carga_prorroga);
                             }
                             else
                             {
                                 cmd.Parameters.AddWithValue("@FECHA_CARGA_PRORROGA", DBNull.Value);
                             }
-                            if (ec_fecha_oficializacion != null)
+                            if (s.Ec_fecha_oficializacion != null)
                             {
-                                cmd.Parameters.AddWithValue("@EC_FECHA_OFICIALIZACION", ec_fecha_oficializacion);
+                                cmd.Parameters.AddWithValue("@EC_FECHA_OFICIALIZACION", s.Ec_fecha_oficializacion);
                             }
                             else
                             {
                                 cmd.Parameters.AddWithValue("EC_FECHA_OFICIALIZACION", DBNull.Value);
                             }
-                            cmd.Parameters.AddWithValue("@PRORROGA_SOLICITADA", prorroga_solicitada);
-                            if (fecha_vencimiento_merma != null)
+                            cmd.Parameters.AddWithValue("@PRORROGA_SOLICITADA", s.Prorroga_solicitada);
+                            if (s.Fecha_vencimiento_merma != null)
                             {
-                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_MERMA", fecha_vencimiento_merma);
+                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_MERMA", s.Fecha_vencimiento_merma);
                             }
                             else
                             {
                                 cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_MERMA", DBNull.Value);
                             }
-                            if (fecha_vencimiento_prorroga != null)
+                            if (s.Fecha_vencimiento_prorroga != null)
                             {
-                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_PRORROGA", fecha_vencimiento_prorroga);
+                                cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_PRORROGA", s.Fecha_vencimiento_prorroga);
                             }
                             else
                             {
                                 cmd.Parameters.AddWithValue("@FECHA_VENCIMIENTO_PRORROGA", DBNull.Value);
                             }
-                            cmd.Parameters.AddWithValue("@VALOR_CIF_ORIGINAL", valor_cif_unitario);
-                            cmd.Parameters.AddWithValue("@VALOR_CIF_UTILIZADO", valor_cif_utilizado);
-                            cmd.Parameters.AddWithValue("@VALOR_CIF_DISPONIBLE", valor_cif_disponible);
-                            cmd.Parameters.AddWithValue("@VALOR_CIF_MERMA", valor_cif_merma);
-                            cmd.Parameters.AddWithValue("@VALOR_CIF_PERDIDA", valor_cif_perdida);
-                            cmd.Parameters.AddWithValue("@PERDIDA_TANGIBLE", perdida_tangible);
+                            cmd.Parameters.AddWithValue("@VALOR_CIF_ORIGINAL", s.Valor_cif_unitario);
+                            cmd.Parameters.AddWithValue("@VALOR_CIF_UTILIZADO", s.Valor_cif_Utilizado);
+                            cmd.Parameters.AddWithValue("@VALOR_CIF_DISPONIBLE", s.Valor_cif_disponible);
+                            cmd.Parameters.AddWithValue("@VALOR_CIF_MERMA", s.Valor_cif_merma);
+                            cmd.Parameters.AddWithValue("@VALOR_CIF_PERDIDA", s.Valor_cif_perdida);
+                            cmd.Parameters.AddWithValue("@PERDIDA_TANGIBLE", s.Perdida_tangible);
                             #endregion
 
                                     // Unlike the main insert, this call does not depend on
@@ -370,7 +362,6 @@ namespace GestionStockTemporalesDA.DA
                                 }
                             }
                         }
-                    }
                     // The commit is reached only after every command succeeded.
                     transcost.Commit();
                     return true;

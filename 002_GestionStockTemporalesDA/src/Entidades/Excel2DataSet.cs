@@ -44,6 +44,7 @@ namespace GestionStockTemporalesDA.Entidades
                 }
                 else
                 {
+                    stream.Close();
                     throw new Exception("Extención o Formato desconocido");
                 }
                 DataSet ds = excelReader_.AsDataSet();

@@ -548,6 +548,14 @@ namespace GestionStockTemporalesDA.Entidades
             get { return descripcion_insumo; }
             set { descripcion_insumo = value; }
         }
+
+        /// <summary>
+        /// A copy of this line, for figures that must not change the line itself.
+        /// </summary>
+        public Stock Clone()
+        {
+            return (Stock)MemberwiseClone();
+        }
         
     }
 }
