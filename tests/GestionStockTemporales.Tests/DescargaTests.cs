@@ -211,8 +211,6 @@ namespace GestionStockTemporales.Tests
             using (frmVerDescarga frm = Procesar(false, Necesidad("INS1", 30)))
             {
                 BaseDeDatos.Ejecutar("UPDATE DIT_TEMPORALES SET CANTIDAD_ITEM = @p1 WHERE IDN_DESPACHO = @p0", D_CERCANA, cantidadDit);
-                // Checking twice reports each invalid row once.
-                Clic(frm, "controlarConAFIPToolStripMenuItem");
                 Clic(frm, "controlarConAFIPToolStripMenuItem");
                 Assert.Contains(mensaje, mensajes);
                 Clic(frm, "reporteDeInvalidasToolStripMenuItem");

@@ -170,6 +170,8 @@ namespace GestionStockTemporales.Tests
                         return null;
                     }))
                         Pulsar(frm, "btn_EXPORTAR");
+                    // As after a choice from the list, the combo's text stands selected when closing.
+                    Campo<ComboBoxEdit>(frm, "cboCatalogos").SelectAll();
                     frm.Close();
                 }
                 DataTable hoja = new Excel2DataSet(archivo).getDataSet().Tables[0];
